@@ -1,0 +1,499 @@
+using System;
+using System.Collections.Generic;
+using Tekla.Structures;
+using Tekla.Structures.Model;
+using Tekla.Structures.Model.UI;
+using Tekla.Structures.Geometry3d;
+using Tekla.Structures.Plugins;
+using cs_net_lib;
+using TSM = Tekla.Structures.Model;
+
+internal class RebarSpacing
+{
+	private List<double> _L_Down = new List<double>();
+
+	private List<double> _L_Side = new List<double>();
+
+	private List<double> _L_Up = new List<double>();
+
+	private int _CornerX;
+
+	private int _CornerY;
+
+	private int _CornerZ;
+
+	private int _MiddleMultiX;
+
+	private int _MiddleMultiY;
+
+	private int _MiddleMultiZ;
+
+	private List<int> _MiddleX = new List<int>();
+
+	private List<int> _MiddleY = new List<int>();
+
+	private List<int> _MiddleZ = new List<int>();
+
+	private Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum _RebarSpacingType;
+
+	private double _RebarMaxLenght;
+
+	private List<double> _Spacing_Down = new List<double>();
+
+	private List<double> _Spacing_Middle = new List<double>();
+
+	private List<double> _Spacing_Side = new List<double>();
+
+	public RebarSpacing(string _Middle_X, string _Middle_Y, string _Middle_Z, string _Up, string _Side, string _Down, string spac, int _SpacingValue, double _SpacingEqual, string _SpacingStep, string _SpacingVariable, int _SetGeometryMode)
+	{
+		List<double> list = new List<double>();
+		Input.ParseFloatList(spac.Replace(',', '.'), ref list);
+		_Spacing_Side = list;
+		// A leading 0.0 is inserted so a list typed with one value becomes two entries; Validate
+		// treats a list of exactly one entry as empty and clears it.
+		_Spacing_Side.Insert(0, 0.0);
+		list = new List<double>();
+		Input.ParseFloatList(_SpacingStep.Replace(',', '.'), ref list);
+		_Spacing_Middle = list;
+		list = new List<double>();
+		Input.ParseFloatList(_SpacingVariable.Replace(',', '.'), ref list);
+		_Spacing_Down = list;
+		// The trailing spacings are reversed before the 0.0 is put at the front, so "50 100"
+		// becomes 0, 100, 50.
+		_Spacing_Down.Reverse();
+		_Spacing_Down.Insert(0, 0.0);
+		// The parsed lists are stored crosswise: _Middle_X feeds _MiddleZ and _Middle_Z feeds
+		// _MiddleX, so NextFirstBarSize reads the X input and NextThirdBarSize the Z input.
+		_MiddleZ = ParseIntList(_Middle_X);
+		_MiddleY = ParseIntList(_Middle_Y);
+		_MiddleX = ParseIntList(_Middle_Z);
+		_MiddleMultiZ = (_MiddleMultiY = (_MiddleMultiX = 0));
+		_L_Up = ParseDoubleList(_Up);
+		_L_Side = ParseDoubleList(_Side);
+		_L_Down = ParseDoubleList(_Down);
+		_CornerZ = (_CornerY = (_CornerX = 0));
+		_SetRebarMaximum();
+		// Modes 0 to 5 replace whatever was parsed into _SpacingStep with a single value; only
+		// other modes keep the typed step list as exact spacings.
+		switch (_SetGeometryMode)
+		{
+		case 0:
+			_RebarSpacingType = Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_EXACT_NUMBER;
+			_Spacing_Middle.Clear();
+			// In exact-number mode the single middle entry is a bar count, not a distance.
+			_Spacing_Middle.Add(Convert.ToDouble(_SpacingValue));
+			break;
+		case 1:
+			_RebarSpacingType = Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_TARGET_SPACE;
+			_Spacing_Middle.Clear();
+			_Spacing_Middle.Add(_SpacingEqual);
+			break;
+		case 2:
+			_RebarSpacingType = Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_EXACT_SPACE_FLEX_AT_START;
+			_Spacing_Middle.Clear();
+			_Spacing_Middle.Add(_SpacingEqual);
+			break;
+		case 3:
+			_RebarSpacingType = Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_EXACT_SPACE_FLEX_AT_END;
+			_Spacing_Middle.Clear();
+			_Spacing_Middle.Add(_SpacingEqual);
+			break;
+		case 4:
+			_RebarSpacingType = Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_EXACT_SPACE_FLEX_AT_MIDDLE;
+			_Spacing_Middle.Clear();
+			_Spacing_Middle.Add(_SpacingEqual);
+			break;
+		case 5:
+			_RebarSpacingType = Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_EXACT_SPACE_FLEX_AT_BOTH;
+			_Spacing_Middle.Clear();
+			_Spacing_Middle.Add(_SpacingEqual);
+			break;
+		default:
+			_RebarSpacingType = Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_EXACT_SPACINGS;
+			break;
+		}
+	}
+
+	/// <summary>
+	/// Copies the lists and spacing type but restarts every cursor at zero, so the copy hands out
+	/// values from the first entry again.
+	/// </summary>
+	public RebarSpacing(RebarSpacing _RSD)
+	{
+		_MiddleZ = new List<int>(_RSD._MiddleZ);
+		_MiddleY = new List<int>(_RSD._MiddleY);
+		_MiddleX = new List<int>(_RSD._MiddleX);
+		_L_Up = new List<double>(_RSD._L_Up);
+		_L_Side = new List<double>(_RSD._L_Side);
+		_L_Down = new List<double>(_RSD._L_Down);
+		_Spacing_Side = new List<double>(_RSD._Spacing_Side);
+		_Spacing_Middle = new List<double>(_RSD._Spacing_Middle);
+		_Spacing_Down = new List<double>(_RSD._Spacing_Down);
+		_RebarSpacingType = _RSD._RebarSpacingType;
+		_SetRebarMaximum();
+		_MiddleMultiZ = (_MiddleMultiY = (_MiddleMultiX = 0));
+		_CornerZ = (_CornerY = (_CornerX = 0));
+	}
+
+	/// <summary>
+	/// Each read advances a cursor, so reading this property changes the next result; once _L_Down
+	/// is used up it falls back to DefaultSpacing, which may itself advance.
+	/// </summary>
+	public double NextRightSpacing
+	{
+		get
+		{
+			if (_CornerX < _L_Down.Count)
+			{
+				double result = _L_Down[_CornerX];
+				_CornerX++;
+				return result;
+			}
+			return DefaultSpacing;
+		}
+	}
+
+	public double DefaultSpacing
+	{
+		get
+		{
+			// With no side values this adds 8.0 to _L_Side, so later reads and MaxSpacing see that
+			// entry.
+			double result = 8.0;
+			if (_CornerY >= _L_Side.Count)
+			{
+				if (_L_Side.Count == 0)
+				{
+					_L_Side.Add(8.0);
+					result = 8.0;
+				}
+				else
+				{
+					// After the side list is used up, its last value repeats forever instead of
+					// the cursor moving past the end.
+					result = _L_Side[_L_Side.Count - 1];
+				}
+			}
+			else
+			{
+				result = _L_Side[_CornerY];
+				_CornerY++;
+			}
+			return result;
+		}
+	}
+
+	public double NextLeftSpacing
+	{
+		get
+		{
+			if (_CornerZ < _L_Up.Count)
+			{
+				double result = _L_Up[_CornerZ];
+				_CornerZ++;
+				return result;
+			}
+			return DefaultSpacing;
+		}
+	}
+
+	public Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum SpacingType
+	{
+		get
+		{
+			return _RebarSpacingType;
+		}
+		protected set
+		{
+			_RebarSpacingType = value;
+		}
+	}
+
+	public double MaxSpacing
+	{
+		get
+		{
+			return _RebarMaxLenght;
+		}
+		protected set
+		{
+			_RebarMaxLenght = value;
+		}
+	}
+
+	public List<double> TrailingSpacings
+	{
+		get
+		{
+			return _Spacing_Down;
+		}
+		protected set
+		{
+			_Spacing_Down = value;
+		}
+	}
+
+	public List<double> PrimarySpacings
+	{
+		get
+		{
+			return _Spacing_Middle;
+		}
+		protected set
+		{
+			_Spacing_Middle = value;
+		}
+	}
+
+	public List<double> LeadingSpacings
+	{
+		get
+		{
+			return _Spacing_Side;
+		}
+		protected set
+		{
+			_Spacing_Side = value;
+		}
+	}
+
+	public int NextThirdBarSize
+	{
+		get
+		{
+			if (_MiddleMultiX < _MiddleX.Count)
+			{
+				int result = _MiddleX[_MiddleMultiX];
+				_MiddleMultiX++;
+				return result;
+			}
+			return DefaultBarSize;
+		}
+	}
+
+	public int DefaultBarSize
+	{
+		get
+		{
+			// Same pattern as DefaultSpacing: an empty _MiddleY gets 1 added, and once used up the
+			// last entry repeats.
+			int result = 1;
+			if (_MiddleMultiY >= _MiddleY.Count)
+			{
+				if (_MiddleY.Count == 0)
+				{
+					_MiddleY.Add(1);
+					result = 1;
+				}
+				else
+				{
+					result = _MiddleY[_MiddleY.Count - 1];
+				}
+			}
+			else
+			{
+				result = _MiddleY[_MiddleMultiY];
+				_MiddleMultiY++;
+			}
+			return result;
+		}
+	}
+
+	public int NextFirstBarSize
+	{
+		get
+		{
+			if (_MiddleMultiZ < _MiddleZ.Count)
+			{
+				int result = _MiddleZ[_MiddleMultiZ];
+				_MiddleMultiZ++;
+				return result;
+			}
+			return DefaultBarSize;
+		}
+	}
+
+	/// <summary>
+	/// Fills empty lists with defaults taken from neighbouring lists, removes a plugin default
+	/// value from the head of the middle spacings, and resets all cursors. It always returns true.
+	/// </summary>
+	public bool Validate(PluginBase _Plugin)
+	{
+		bool result = true;
+		if (_Spacing_Side.Count == 1)
+		{
+			_Spacing_Side.Clear();
+		}
+		if (_Spacing_Down.Count == 1)
+		{
+			_Spacing_Down.Clear();
+		}
+		if (_MiddleX.Count == 0 && _MiddleY.Count == 0 && _MiddleZ.Count == 0)
+		{
+			_MiddleY.Add(1);
+		}
+		else if (_MiddleY.Count == 0 && _MiddleZ.Count == 0)
+		{
+			// Only the third list has values, so its first entry becomes the default bar size.
+			_MiddleY.Add(_MiddleX[0]);
+		}
+		else if (_MiddleY.Count == 0 && _L_Down.Count == 0)
+		{
+			// This branch can index _MiddleZ while it is empty when only _MiddleX is empty too but
+			// the first branch was skipped; the order of the three tests matters.
+			_MiddleY.Add(_MiddleZ[_MiddleZ.Count - 1]);
+		}
+		if (_L_Down.Count == 0 && _L_Side.Count == 0 && _L_Up.Count == 0)
+		{
+			_L_Side.Add(8.0);
+		}
+		else if (_L_Side.Count == 0 && _L_Up.Count == 0)
+		{
+			_L_Side.Add(_L_Down[0]);
+		}
+		else if (_L_Side.Count == 0 && _L_Down.Count == 0)
+		{
+			_L_Side.Add(_L_Up[_L_Up.Count - 1]);
+		}
+		// An undefined plugin field shows up as the plugin default value, so it is dropped rather
+		// than used as a spacing.
+		if (_Spacing_Middle.Count != 0 && _Plugin.IsDefaultValue(_Spacing_Middle[0]))
+		{
+			_Spacing_Middle.RemoveAt(0);
+		}
+		// Exact-number mode defaults to 20 bars; every other mode defaults to a spacing of 100.
+		if (_Spacing_Down.Count == 0 && _Spacing_Middle.Count == 0 && _Spacing_Side.Count == 0)
+		{
+			if (_RebarSpacingType == Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_EXACT_NUMBER)
+			{
+				_Spacing_Middle.Add(20.0);
+			}
+			else
+			{
+				_Spacing_Middle.Add(100.0);
+			}
+		}
+		_MiddleMultiZ = 0;
+		_MiddleMultiY = 0;
+		_MiddleMultiX = 0;
+		_CornerZ = 0;
+		_CornerY = 0;
+		_CornerX = 0;
+		// Recomputed last because the steps above may have added entries to the value lists.
+		_SetRebarMaximum();
+		return result;
+	}
+
+	public int RightSpacingCount()
+	{
+		return _L_Down.Count;
+	}
+
+	public int ThirdBarCount()
+	{
+		return _MiddleX.Count;
+	}
+
+	public int LastLeftIndex()
+	{
+		return _L_Up.Count - 1;
+	}
+
+	public int LastFirstBarIndex()
+	{
+		return _MiddleZ.Count - 1;
+	}
+
+	/// <summary>
+	/// Picks the last value from the first non-empty list in the order right, side, left, and 0.0
+	/// when all are empty; FirstSpacing searches in the opposite order.
+	/// </summary>
+	public double LastSpacing()
+	{
+		double result = ((_L_Down.Count <= 0) ? ((_L_Side.Count <= 0) ? ((_L_Up.Count <= 0) ? 0.0 : _L_Up[_L_Up.Count - 1]) : _L_Side[_L_Side.Count - 1]) : _L_Down[_L_Down.Count - 1]);
+		return result;
+	}
+
+	public double FirstSpacing()
+	{
+		double result = ((_L_Up.Count <= 0) ? ((_L_Side.Count <= 0) ? ((_L_Down.Count <= 0) ? 0.0 : _L_Down[0]) : _L_Side[0]) : _L_Up[0]);
+		return result;
+	}
+
+	/// <summary>
+	/// Values are rounded to whole numbers and kept only if they are in the fixed set checked by
+	/// IsDouble; for example 15.6 rounds to 16 and is kept, while 15.4 rounds to 15 and is dropped.
+	/// </summary>
+	private static List<double> ParseDoubleList(string _String)
+	{
+		List<double> _List_String = new List<double>();
+		List<double> list = new List<double>();
+		Input.ParseFloatList(_String.Replace(',', '.'), ref _List_String);
+		foreach (double item in _List_String)
+		{
+			double val = Math.Round(item, 0);
+			if (IsDouble(val))
+			{
+				list.Add(Convert.ToInt32(val));
+			}
+		}
+		return list;
+	}
+
+	private static List<int> ParseIntList(string _String)
+	{
+		List<double> _List_String = new List<double>();
+		List<int> list = new List<int>();
+		Input.ParseFloatList(_String.Replace(',', '.'), ref _List_String);
+		foreach (double item in _List_String)
+		{
+			double val = Math.Round(item, 0);
+			// Only whole values from 1 to 12 are kept; 0.4 rounds to 0 and 12.6 rounds to 13, so
+			// both are dropped.
+			if (Compare.GT(val, 0.0) && Compare.LT(val, 13.0))
+			{
+				list.Add(Convert.ToInt32(val));
+			}
+		}
+		return list;
+	}
+
+	private static bool IsDouble(double _Value)
+	{
+		bool result = false;
+		return result | Compare.EQ(_Value, 6.0) | Compare.EQ(_Value, 8.0) | Compare.EQ(_Value, 10.0) | Compare.EQ(_Value, 12.0) | Compare.EQ(_Value, 14.0) | Compare.EQ(_Value, 16.0) | Compare.EQ(_Value, 20.0) | Compare.EQ(_Value, 25.0) | Compare.EQ(_Value, 32.0) | Compare.EQ(_Value, 40.0);
+	}
+
+	private void _SetRebarMaximum()
+	{
+		_RebarMaxLenght = 0.0;
+		// 8.0 is the starting floor only when _L_Up is empty; otherwise the maximum starts at 0.0
+		// and is the largest value in the three lists.
+		if (_L_Up.Count == 0)
+		{
+			_RebarMaxLenght = 8.0;
+		}
+		foreach (double item in _L_Up)
+		{
+			if (Compare.GT(item, _RebarMaxLenght))
+			{
+				_RebarMaxLenght = item;
+			}
+		}
+		foreach (double item2 in _L_Side)
+		{
+			if (Compare.GT(item2, _RebarMaxLenght))
+			{
+				_RebarMaxLenght = item2;
+			}
+		}
+		foreach (double item3 in _L_Down)
+		{
+			if (Compare.GT(item3, _RebarMaxLenght))
+			{
+				_RebarMaxLenght = item3;
+			}
+		}
+	}
+
+}
