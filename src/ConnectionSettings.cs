@@ -93,5 +93,11 @@ class ConnectionSettings{
       get {return st_c;} 
       set {st_c = value;}
     }
+
+    // The names the builder writes: StartFlag is Profile, EndFlag is Shape, Count is Number but stored
+    // as given, so ApplyDefaults still sees the host's unset marker (int.MinValue).
+    public RebarLine.EdgeFlag StartFlag{ get {return st_c;} set {st_c = value;} }
+    public RebarLine.EdgeFlag EndFlag{ get {return sc_c;} set {sc_c = value;} }
+    public int Count{ get {return val;} set {val = value;} }
   }
  }

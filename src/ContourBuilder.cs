@@ -386,6 +386,10 @@ class ContourBuilder: List<Tuple<List<ContourBuilder.ContourPath>, List<Point>>>
     Isolated,
     Partial,
     Touching,
-    Undefined
+    Undefined,
+    Window = Isolated,  // SectionBuilder's names: an opening inside the outline,
+    Edge = Partial,     // one crossing the outline away from its min side,
+    Corner = Touching,  // one crossing it on its min side,
+    None = Unset
   }
 }

@@ -62,6 +62,14 @@ class PartSettings: IComparable<PartSettings>{
     set {p_l = value;}
   }
 
+  // The names RebarLayoutBuilder reads.
+  public int GetClass(RebarSegment st){ return SelectLimit(st); }
+  public string RebarName{ get {return Name;} }
+  public string RebarPrefix{ get {return Comment;} }
+  public int RebarStartnumber{ get {return Repeat;} }
+  public string RebarType{ get {return Mark;} }
+  public bool TrueHook{ get {return IsMirrored;} }
+
   /// <summary>
   /// Sorts ascending by Order. The subtraction can overflow for values of opposite sign near the
   /// int limits.
@@ -71,10 +79,10 @@ class PartSettings: IComparable<PartSettings>{
   }
 
   /// <summary>
-  /// Bars positioned before_rebars use SecondaryLimit; all others use PrimaryLimit.
+  /// Bars positioned Vertical use SecondaryLimit; all others use PrimaryLimit.
   /// </summary>
   public int SelectLimit(RebarSegment st){
-    return st.Position == RebarSegment.BarPosition.before_rebars ? SecondaryLimit : PrimaryLimit;
+    return st.Position == RebarSegment.BarPosition.Vertical ? SecondaryLimit : PrimaryLimit;
   } 
 
   /// <summary>

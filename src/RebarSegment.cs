@@ -18,7 +18,13 @@ class RebarSegment
         Right,
         Top,
         Bottom,
-        None
+        None,
+        Additional,                 // SB's name for a layer no bar of RebarLayout gets
+        Above = Top,                // SB's names of the four RebarLayout bars: MainBar, StartBar, EndBar, TopBar
+        Main = Left,
+        Below = Right,
+        Vertical = Bottom,          // the vertical layer (SecondaryLimit, the vertical class, in PartSettings)
+        Back = Bottom               // RebarLayoutBuilder's name of the vertical layer (mirrored sign, see RebarLayout.BuildTopBar)
     }
 
     public enum BarSide
@@ -27,7 +33,9 @@ class RebarSegment
         Right,
         Top,
         Bottom,
-        None
+        None,
+        Front = Bottom,             // SectionBuilder's names of two of RebarLayout's sides
+        Back = Left
     }
 
     private BarPosition _position;

@@ -337,10 +337,9 @@ internal class RebarSpacing
 			// Only the third list has values, so its first entry becomes the default bar size.
 			_MiddleY.Add(_MiddleX[0]);
 		}
-		else if (_MiddleY.Count == 0 && _L_Down.Count == 0)
+		else if (_MiddleY.Count == 0 && _MiddleX.Count == 0)
 		{
-			// This branch can index _MiddleZ while it is empty when only _MiddleX is empty too but
-			// the first branch was skipped; the order of the three tests matters.
+			// Only the first list has values, so its last entry becomes the default bar size.
 			_MiddleY.Add(_MiddleZ[_MiddleZ.Count - 1]);
 		}
 		if (_L_Down.Count == 0 && _L_Side.Count == 0 && _L_Up.Count == 0)

@@ -4,6 +4,12 @@ using System.Globalization;
 using Tekla.Structures.Model;
 using Tekla.Structures.Geometry3d;
 using cs_net_lib;
+using static RebarLine;
+using static SegmentDetail;
+using static RebarSegment;
+using static ContourBuilder;
+using static ConnectionSettings;
+using static WallRebarBuilder;
 
 /*
 Класс в котором описаны алгоритмы расстановки основной арматуры

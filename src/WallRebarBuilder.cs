@@ -1899,6 +1899,37 @@ internal class WallRebarBuilder
         return flag;
     }
 
+    // RebarLayoutBuilder's names
+    public Solid mWall { get { return this.SelectedSolid; } }
+    public Part mPart { get { return this.SelectedPart; } }
+    public Tekla.Structures.Model.Model mWorkPlaneHandler { get { return this.TeklaModel; } }
+    public InterpolationTable mrebarBendtable { get { return this.UserConfig; } }
+    public List<PartSettings> rebarLayersInWallProperties { get { return this.RebarGroups; } }
+    public StirrupTable mRebarDimensions { get { return this.StirrupTables; } }
+    public RebarItem GetRebarItem(double diameter, string grade) { return this.FindRebarItem(diameter, grade); }
+    public bool mIsEurope { get { return this.UseMetricUnits; } }
+    public int mBendOption { get { return this.OptionEight; } }
+    public int mGap { get { return this.OptionNine; } }
+
+    // RebarLayoutBuilder's values that no setting holds, written from their use there: the X shift of
+    // a free hooked layer's bottom bar (SN for the vertical layer, EW for the horizontal ones), the
+    // bottom bar's pull-back from a hooked or lapped end, the top bar's reach past a lapped end, and
+    // the SN bend-table limits, unset so that the diameter's value is taken.
+    public double mShiftSN;
+    public double mShiftEW;
+    public double mEdgeOffset;
+    public double mDesiredOuterRebarDistance;
+    public double? mConcreteGradeSN;
+    public double? mMinRebarCallOutSN;
+
+    // The bend-table limits for a diameter. With no stored value they take, like the Get...
+    // accessors, the length CalculateRadius derives from the diameter.
+    public double parameters_BB0SN(double diameter) { return this.CalculateRadius(diameter); }
+    public double parameters_BB0EW(double diameter) { return this.CalculateRadius(diameter); }
+    public double parameters_BB1(double diameter) { return this.CalculateRadius(diameter); }
+    public double parameters_BB2(double diameter) { return this.CalculateRadius(diameter); }
+    public double parameters_BB3(double diameter) { return this.CalculateRadius(diameter); }
+
     /// <summary>
     /// Holds per-diameter stirrup values in tables A, B and C, per-diameter bending radii, and an
     /// optional fixed stirrup diameter.
@@ -1959,6 +1990,14 @@ internal class WallRebarBuilder
                 return this.stirrupDiameter;
             }
         }
+
+        // RebarLayoutBuilder's names. Order unknown for the three tables: A is the 1.5-diameter
+        // horizontal dimension, B the start hook length and C the end hook length.
+        public Dictionary<double, double> mBendRadius { get { return this.BendingRadii; } }
+        public double? mHorizontalDistance { get { return this.StirrupDiameter; } }
+        public Dictionary<double, double> mHorizontalDimension15D { get { return this.StirrupsA; } }
+        public Dictionary<double, double> mStartHookLength { get { return this.StirrupsB; } }
+        public Dictionary<double, double> mEndHookLength { get { return this.StirrupsC; } }
 
         /// <summary>
         /// The ten keys here are the only diameters that the stirrup tables hold values for.
@@ -2045,6 +2084,10 @@ internal class WallRebarBuilder
     {
         Standard,
         Horizontal,
-        Vertical
+        Vertical,
+        // SectionBuilder's names. Order unknown: Inner is taken as Horizontal (1) and Outer as
+        // Vertical (2), in the order SectionBuilder.MergeLines tests them.
+        Inner = Horizontal,
+        Outer = Vertical
     }
 }
