@@ -39,7 +39,7 @@ namespace Tekla.Structures.Catalogs
     {
         public RebarItemEnumerator GetRebarItems()
         {
-            string file = Path.Combine(Path.GetDirectoryName(typeof(CatalogHandler).Assembly.Location), "RebarCatalog.txt");
+            string file = Path.Combine(Path.GetDirectoryName(new Uri(typeof(CatalogHandler).Assembly.CodeBase).LocalPath), "RebarCatalog.txt");
             var items = new List<RebarItem>();
             string[] lines = File.ReadAllLines(file);
             string[] header = lines[0].Split('\t');
