@@ -1877,6 +1877,7 @@ internal class WallRebarBuilder
         this.WindowHorizontal.ApplyDefaults(this.plugin);
         this.VerticalWindows.ApplyDefaults(this.plugin);
         this.WallHorizontalWindows.ApplyDefaults(this.plugin);
+        this.WallVerticalWindows.ApplyDefaults(this.plugin);
         // Stirrup defaults are computed by CalculateRadius and DefaultBendingRadius. The
         // coefficients they use were already set in the constructor.
         this.StirrupTables.FillDefaults(this.plugin, this);

@@ -188,19 +188,21 @@ public class EngineRuleTests
         Assert.All(left, g => Assert.True(Bars.Of(g).All(b => Bars.MaxX(b) < 2360.01)));
     }
 
-    // WallStartAboveH 2 laps the first CountTopH rows at the wall edge; an unset count must reach
-    // ConnectionSettings.ApplyDefaults as the host's unset marker (EndDetail.Count) and become 3.
+    // WallStartAboveH / WallStartAboveV 2 laps the first CountTopH / CountTopV rows at the wall edge;
+    // an unset count must reach ConnectionSettings.ApplyDefaults as the host's unset marker
+    // (EndDetail.Count) and become 3, for the horizontal and the vertical wall ends alike.
     [Theory]
-    [InlineData(null, 3)]
-    [InlineData(1, 1)]
-    public void Wall_end_flag_reaches_the_counted_rows(object count, int laps)
+    [InlineData("H", null, 3)]
+    [InlineData("H", 1, 1)]
+    [InlineData("V", null, 3)]
+    public void Wall_end_flag_reaches_the_counted_rows(string layer, object count, int laps)
     {
         Dictionary<string, object> values = PluginJobTests.Settings();
-        values["CreateVertical"] = 0;
-        values["WallStartAboveH"] = 2;
-        values.Remove("CountTopH");
+        values[layer == "H" ? "CreateVertical" : "CreateHorizontal"] = 0;
+        values["WallStartAbove" + layer] = 2;
+        values.Remove("CountTop" + layer);
         if (count != null)
-            values["CountTopH"] = count;
+            values["CountTop" + layer] = count;
         List<RebarGroup> groups = RunElmeVo(values);
         Assert.Equal(laps, groups.Where(g => g.Name == "N2").Sum(g => Bars.Of(g).Count));
     }
