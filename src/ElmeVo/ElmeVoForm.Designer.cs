@@ -5,6 +5,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Tekla.Structures.Dialog.UIControls;
 
@@ -932,6 +933,71 @@ namespace ElmeVo
             this.groupBox13.Controls.Add(this.fileNameLabel);
             this.groupBox13.Controls.Add(this.button1);
 
+            // Spares: the pictures, notes and frames of the original dialog. They hold no value and
+            // are not bound; a picture shows a blank placeholder, the others their name (NameSpares).
+            // Pictures sit beside the panel they follow in ElmeVoForm.cs, frames (with the spares
+            // that follow them there) in free space of the tabs. Image lists 16 to 20 have no combo.
+            this.imageList16 = new ImageList(this.components);
+            this.imageList17 = new ImageList(this.components);
+            this.imageList18 = new ImageList(this.components);
+            this.imageList19 = new ImageList(this.components);
+            this.imageList20 = new ImageList(this.components);
+            AddSpare(this.tabPage1, this.pictureBox1 = new PictureBox(), 554, 12);
+            AddSpare(this.tabPage1, this.pictureBox5 = new PictureBox(), 660, 12);
+            AddSpare(this.tabPage2, this.pictureBox3 = new PictureBox(), 6, 326);
+            AddSpare(this.tabPage2, this.pictureBox4 = new PictureBox(), 289, 326);
+            AddSpare(this.tabPage2, this.pictureBox6 = new PictureBox(), 572, 326);
+            AddSpare(this.tabPage3, this.pictureBox7 = new PictureBox(), 554, 12);
+            AddSpare(this.tabPage4, this.pictureBox2 = new PictureBox(), 6, 274);
+            AddSpare(this.tabPage4, this.pictureBox8 = new PictureBox(), 289, 274);
+            AddSpare(this.tabPage4, this.pictureBox9 = new PictureBox(), 855, 6);
+            AddSpare(this.tabPage4, this.pictureBox10 = new PictureBox(), 819, 406);
+            AddSpare(this.tabPage5, this.pictureBox11 = new PictureBox(), 572, 306);
+            AddSpare(this.tabPage5, this.pictureBox12 = new PictureBox(), 678, 306);
+            AddSpares(this.tabPage1, this.groupBox14 = new GroupBox(), 766, 6, 116,
+                this.pictureBox13 = new PictureBox());
+            AddSpares(this.tabPage1, this.groupBox15 = new GroupBox(), 888, 6, 116,
+                this.pictureBox14 = new PictureBox());
+            AddSpares(this.tabPage1, this.groupBox16 = new GroupBox(), 554, 122, 526,
+                this.pictureBox15 = new PictureBox(), this.label20 = new Label(), this.label21 = new Label(),
+                this.label22 = new Label(), this.label23 = new Label(), this.label24 = new Label(),
+                this.label25 = new Label(), this.label26 = new Label(), this.label27 = new Label(),
+                this.label28 = new Label(), this.label29 = new Label(), this.label30 = new Label(),
+                this.label31 = new Label(), this.label32 = new Label(), this.label33 = new Label(),
+                this.label34 = new Label(), this.label35 = new Label(), this.label36 = new Label());
+            int y = AddSpares(this.tabPage2, this.groupBox17 = new GroupBox(), 855, 6, 225);
+            y = AddSpares(this.tabPage2, this.groupBox18 = new GroupBox(), 855, y, 225, this.label37 = new Label());
+            y = AddSpares(this.tabPage2, this.groupBox19 = new GroupBox(), 855, y, 225, this.label38 = new Label(),
+                this.label39 = new Label(), this.label40 = new Label(), this.label41 = new Label());
+            AddSpares(this.tabPage2, this.groupBox20 = new GroupBox(), 855, y, 225,
+                this.pictureBox16 = new PictureBox(), this.label42 = new Label(), this.label43 = new Label());
+            AddSpares(this.tabPage3, this.groupBox21 = new GroupBox(), 6, 404, 1072,
+                this.pictureBox17 = new PictureBox(), this.pictureBox18 = new PictureBox(),
+                this.pictureBox19 = new PictureBox(), this.pictureBox20 = new PictureBox(),
+                this.pictureBox21 = new PictureBox(), this.pictureBox22 = new PictureBox(),
+                this.pictureBox23 = new PictureBox(), this.pictureBox24 = new PictureBox(),
+                this.pictureBox25 = new PictureBox(), this.pictureBox26 = new PictureBox(), this.label44 = new Label(),
+                this.label45 = new Label(), this.label46 = new Label(), this.label47 = new Label(),
+                this.label48 = new Label());
+            AddSpares(this.tabPage3, this.groupBox22 = new GroupBox(), 660, 6, 226, this.label49 = new Label(),
+                this.pictureBox27 = new PictureBox());
+            AddSpares(this.tabPage5, this.groupBox23 = new GroupBox(), 452, 490, 626, this.label50 = new Label(),
+                this.label51 = new Label(), this.label52 = new Label(), this.label53 = new Label(),
+                this.label54 = new Label(), this.label55 = new Label(), this.label56 = new Label(),
+                this.label57 = new Label(), this.label58 = new Label(), this.label59 = new Label(),
+                this.label60 = new Label(), this.label61 = new Label(), this.label62 = new Label(),
+                this.label63 = new Label(), this.label64 = new Label(), this.label65 = new Label(),
+                this.label66 = new Label(), this.label67 = new Label(), this.label68 = new Label(),
+                this.label69 = new Label(), this.label70 = new Label());
+            AddSpares(this.tabPage5, this.groupBox24 = new GroupBox(), 572, 392, 206);
+            AddSpares(this.tabPage5, this.groupBox25 = new GroupBox(), 784, 300, 294,
+                this.pictureBox28 = new PictureBox(), this.label71 = new Label(), this.label72 = new Label(),
+                this.label73 = new Label());
+            AddSpares(this.tabPage5, this.groupBox26 = new GroupBox(), 6, 490, 440,
+                this.pictureBox29 = new PictureBox(), this.label74 = new Label(), this.label75 = new Label(),
+                this.label76 = new Label(), this.checkBox202 = new CheckBox(), this.checkBox203 = new CheckBox());
+            NameSpares();
+
             // Handlers
             this.buttonBar.OkClicked += new EventHandler(this.OnApplyAndCloseClicked);
             this.buttonBar.ApplyClicked += new EventHandler(this.OnApplyClicked);
@@ -1183,6 +1249,63 @@ namespace ElmeVo
             {
                 combo.Items.Add(i.ToString());
             }
+        }
+
+        /// <summary>
+        /// Names each control created without a name (the spares) after its field; all but the
+        /// pictures show that name.
+        /// </summary>
+        private void NameSpares()
+        {
+            BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            foreach (FieldInfo field in typeof(ElmeVoForm).GetFields(own))
+            {
+                Control spare = field.GetValue(this) as Control;
+                if (spare != null && spare.Name.Length == 0)
+                {
+                    spare.Name = field.Name;
+                    spare.Text = spare is PictureBox ? "" : field.Name;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Places a spare at x, y; a picture shows a blank placeholder.
+        /// </summary>
+        private static void AddSpare(Control parent, Control spare, int x, int y)
+        {
+            PictureBox picture = spare as PictureBox;
+            if (picture != null)
+            {
+                picture.Image = new Bitmap(100, 80);
+                picture.BorderStyle = BorderStyle.FixedSingle;
+            }
+            spare.Size = new Size(spare is Label ? 80 : 100, picture != null ? 80 : 22);
+            spare.Location = new Point(x, y);
+            parent.Controls.Add(spare);
+        }
+
+        /// <summary>
+        /// A spare frame at x, y of a tab, its spares in rows across its width; returns the y below it.
+        /// </summary>
+        private static int AddSpares(Control tab, GroupBox frame, int x, int y, int width, params Control[] spares)
+        {
+            int left = 8, top = 20, height = 22;
+            foreach (Control spare in spares)
+            {
+                if (left > 8 && left + (spare is Label ? 80 : 100) > width - 8)
+                {
+                    left = 8;
+                    top += height + 4;
+                    height = 22;
+                }
+                AddSpare(frame, spare, left, top);
+                left += spare.Width + 6;
+                height = Math.Max(height, spare.Height);
+            }
+            AddSpare(tab, frame, x, y);
+            frame.Size = new Size(width, top + height + 10);
+            return frame.Bottom + 6;
         }
 
         /// <summary>
