@@ -30,7 +30,8 @@ static class Program
             size[3] = 0;   // length, height and thickness alone: no window
 
         string name = args[1];
-        Type pluginType = typeof(ElmeVo.ElmeVoPlugin) != null ? PluginHost.PluginType(name) : null;   // loads the plug-ins' assembly
+        GC.KeepAlive(typeof(ElmeVo.ElmeVoPlugin));   // the host has the plug-ins' assembly loaded
+        Type pluginType = PluginHost.PluginType(name);
         if (pluginType == null)
         {
             Console.Error.WriteLine("No plug-in is named " + name + ".\n" + Usage);
