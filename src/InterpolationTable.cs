@@ -29,16 +29,15 @@ class InterpolationTable{
     double tlen = 0;
     double dlen = System.Double.MaxValue;
 
-    // An exact length key is used directly. Otherwise a stored key is picked by comparing key
-    // minus len across all keys. This needs at least one row, or the dictionary lookup that
-    // follows fails.
+    // An exact length key is used directly. Otherwise the stored key nearest to len is picked.
+    // This needs at least one row, or the dictionary lookup that follows fails.
     if(!config.ContainsKey(len))
     {
       foreach(double key in config.Keys)
       {
-        if(cs_net_lib.Compare.LE(key-len, dlen))
+        if(cs_net_lib.Compare.LE(System.Math.Abs(key-len), dlen))
         {
-          dlen = key-len;
+          dlen = System.Math.Abs(key-len);
           tlen = key;
         }
       }
@@ -116,9 +115,9 @@ class InterpolationTable{
     {
       foreach(double key in config[len].Keys)
       {
-        if(cs_net_lib.Compare.LE(key-hei, dhei))
+        if(cs_net_lib.Compare.LE(System.Math.Abs(key-hei), dhei))
         {
-          dhei = key-hei;
+          dhei = System.Math.Abs(key-hei);
           thei = key;
         }
       }

@@ -129,22 +129,25 @@ public class PluginJobTests
     /// The table (length, diameter, primary, secondary, tertiary) gives the first leg of the bent bars
     /// (shape 8) only when CB8 is set and metric mode (XS_RECTANGULAR_BEAMS_AS_PROFILES) is on; else
     /// the catalogue's 90 degree hook (120) less half the bar (6 metric, 6.9 actual, then taken at 45
-    /// degrees) stays, as it does when the file is missing.
+    /// degrees) stays, as it does when the file is missing. A length or diameter not in the table
+    /// takes the nearest one (here 470, then 13).
     /// </summary>
     [Theory]
-    [InlineData(2, true, "TRUE", 77.0)]
-    [InlineData(1, true, "TRUE", 55.0)]
-    [InlineData(0, true, "TRUE", 114.0)]
-    [InlineData(2, true, null, 79.973777)]
-    [InlineData(2, false, "TRUE", 114.0)]
-    public void Spacing_table_named_in_parts_sets_the_bent_bar_legs(int cb8, bool present, string metric, double leg)
+    [InlineData(2, OneRow, "TRUE", 77.0)]
+    [InlineData(1, OneRow, "TRUE", 55.0)]
+    [InlineData(0, OneRow, "TRUE", 114.0)]
+    [InlineData(2, OneRow, null, 79.973777)]
+    [InlineData(2, null, "TRUE", 114.0)]
+    [InlineData(2, "100 12 11 22 33\n470 8 44 44 44\n470 13 77 66 55\n1000 12 99 88 77\n", "TRUE", 77.0)]
+    public void Spacing_table_named_in_parts_sets_the_bent_bar_legs(int cb8, string table, string metric, double leg)
     {
+        bool present = table != null;
         string dir = Path.Combine(Path.GetTempPath(), "elmevo-spacing-tables-" + new string('x', 60));
         string file = Path.Combine(dir, "table.txt");
         Directory.CreateDirectory(dir);
         File.Delete(file);
         if (present)
-            File.WriteAllText(file, "480 12 77 66 55\n");   // 480: CalculateRadius(12), the lookup length
+            File.WriteAllText(file, table);
         Dictionary<string, object> values = Settings();
         values["RestMainType"] = "8";
         values["CreateVertical"] = 0;
@@ -173,6 +176,8 @@ public class PluginJobTests
         Assert.NotEmpty(bent);
         Assert.All(bent, g => Assert.Equal(leg, Bars.Length(Bars.Of(g)[0]), 5));
     }
+
+    const string OneRow = "480 12 77 66 55\n";   // 480: CalculateRadius(12), the lookup length
 
     static int Count()
     {
