@@ -121,8 +121,6 @@ class RebarLayout
                 MainBar.Side = RebarSegment.BarSide.Top;
                 StartBar.Side = RebarSegment.BarSide.Top;
                 EndBar.Side = RebarSegment.BarSide.Top;
-
-                _b = false;
             }
             else
             {
@@ -135,6 +133,8 @@ class RebarLayout
                 MainBar.Side = RebarSegment.BarSide.Bottom;
                 StartBar.Side = RebarSegment.BarSide.Bottom;
                 EndBar.Side = RebarSegment.BarSide.Bottom;
+
+                _b = false;
             }
         }
         else

@@ -48,6 +48,7 @@ public class PluginJobTests
         Host.MakeWall();
         Dictionary<string, object> values = Settings();
         values["TopMainDia"] = "16";
+        values["BackOffset"] = 50.0;
         for (int i = 1; i <= 5; i++)
             values["comment" + i] = "C" + i;
         List<PluginBase.InputDefinition> input;
@@ -64,9 +65,10 @@ public class PluginJobTests
         Assert.Contains(rows, b => Bars.MinZ(b) > Sill && Bars.MaxZ(b) < Head && Bars.Near(Bars.MinX(b), Right));
         Assert.Contains(verticals, b => Bars.MinX(b) > Left && Bars.Near(Bars.MinZ(b), Head));
         Assert.Contains(verticals, b => Bars.MinX(b) > Left && Bars.Near(Bars.MaxZ(b), Sill));
-        // Both faces, 30 (FrontOffset / BackOffset) plus half the catalogue diameter in from them.
-        Assert.Equal(new[] { -63.1, 63.1 }, rows.Select(b => Math.Round(b[0].Y, 2)).Distinct().OrderBy(y => y));
-        Assert.Equal(new[] { -64.25, 64.25 }, verticals.Select(b => Math.Round(b[0].Y, 2)).Distinct().OrderBy(y => y));
+        // Both faces, FrontOffset 30 on -Y (in the picks' plane the first point is below the second,
+        // which keeps the signs) and BackOffset 50 on +Y, plus half the catalogue diameter in from them.
+        Assert.Equal(new[] { -63.1, 43.1 }, rows.Select(b => Math.Round(b[0].Y, 2)).Distinct().OrderBy(y => y));
+        Assert.Equal(new[] { -64.25, 44.25 }, verticals.Select(b => Math.Round(b[0].Y, 2)).Distinct().OrderBy(y => y));
         double top = groups.SelectMany(Bars.Of).Max(Bars.MaxZ);
         foreach (RebarGroup g in groups)
         {
