@@ -228,7 +228,7 @@ class SectionBuilder
 
             if (inside)
                 result.Add(new RebarLine(points[i], points[next]));
-            else
+            else if (result.Count > 0)
                 result[result.Count - 1].EndOpening = contourIndex;
         }
 
@@ -240,6 +240,7 @@ class SectionBuilder
             {
                 result[i].Point2 = result[next].Point2;
                 result.RemoveAt(next);
+                i--;
             }
         }
 
