@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
 using Tekla.Structures.Plugins;
@@ -205,6 +206,20 @@ public class EngineRuleTests
             values["CountTop" + layer] = count;
         List<RebarGroup> groups = RunElmeVo(values);
         Assert.Equal(laps, groups.Where(g => g.Name == "N2").Sum(g => Bars.Of(g).Count));
+    }
+
+    // A zero rest spacing: the boundary search drops it as the line builder does, so the run ends
+    // (it stepped by 0 for ever) and the other layers keep their bars.
+    [Fact]
+    public void Zero_rest_spacing_of_a_trimmed_layer_ends_the_boundary_search()
+    {
+        Dictionary<string, object> values = PluginJobTests.Settings();
+        values["RestVertSpaD"] = 0.0;
+        List<RebarGroup> groups = null;
+        var run = new Thread(() => groups = RunElmeVo(values)) { IsBackground = true };
+        run.Start();
+        Assert.True(run.Join(30000));
+        Assert.Contains(groups, g => g.Size == "12");
     }
 
     [Fact]
