@@ -637,15 +637,12 @@ class SectionBuilder
                     // first line was marked valid during trimming are created.
                     if (allLines || group[0].First.IsValid)
                     {
-                        // ShapeCode must lie in 1..12 or the lookup throws, and the catch below
-                        // then drops the whole layer silently.
+                        // ShapeCode must lie in 1..12 or the lookup throws, and the run stops
+                        // with that error.
                         handlers[group[0].First.Detail.ShapeCode - 1](group);
                     }
                 }
             }
-        }
-        catch
-        {
         }
         finally
         {
@@ -719,12 +716,8 @@ class SectionBuilder
                 AddCutLines(segment, line, endLines, start, end, startExtension, endExtension, cover, false);
             }
 
-            // On any exception the result keeps whatever rows were added so far; the plane is
-            // always ended in finally.
+            // An exception stops the run with that error; the plane is always ended in finally.
             result = TrimLines(result, copy, placement, startBoundary, endBoundary);
-        }
-        catch
-        {
         }
         finally
         {
@@ -1239,7 +1232,8 @@ class SectionBuilder
         }
         if (C != null)
             C.WriteContours(SP);
-        SP.End();
+        if (SP != null)
+            SP.End();
 
         builder.SelectedPart.Select();
         return C;

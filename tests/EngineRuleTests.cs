@@ -222,6 +222,27 @@ public class EngineRuleTests
         Assert.Contains(groups, g => g.Size == "12");
     }
 
+    // End offsets longer than the layer: the shortening's user error stops the run with its message
+    // before any bar is inserted, rather than leaving the layer out without a word.
+    [Fact]
+    public void End_offsets_past_the_layer_stop_the_run_with_the_user_error()
+    {
+        Dictionary<string, object> values = PluginJobTests.Settings();
+        values["MainStartOffset"] = 2000.0;
+        values["MainEndOffset"] = 2000.0;
+        Exception error = Assert.Throws<Exception>(() => RunElmeVo(values));
+        Assert.Equal(StringResources.GetString(24633), error.Message);
+        Assert.Empty(Host.Groups());
+    }
+
+    // The first two picks at one point leave the layout no bars, the main one included, which
+    // SectionBuilder allows: its contour step ends no plane it could not begin, and the run ends empty.
+    [Fact]
+    public void First_two_picks_at_one_point_end_the_run_without_bars()
+    {
+        Assert.Empty(RunElmeVo(PluginJobTests.Settings(), "0 0 1500\n0 0 1500\n6000 0 0\n"));
+    }
+
     [Fact]
     public void Picks_at_head_and_sill_give_the_above_and_below_layers_their_own_bars()
     {
