@@ -118,7 +118,8 @@ namespace ElmeVo
                         }
                         catch (Exception _eRR)
                         {
-                            _eRR.ToString();
+                            MessageBox.Show(_eRR.Message);
+                            return false;
                         }
                         finally
                         {
@@ -131,7 +132,8 @@ namespace ElmeVo
             }
             catch (Exception _e)
             {
-                _e.ToString();
+                MessageBox.Show(_e.Message);
+                return false;
             }
             return true;
         }

@@ -148,7 +148,8 @@ namespace ElmeVo
                         }
                         catch (Exception _eRR)
                         {
-                            _eRR.ToString();
+                            MessageBox.Show(_eRR.Message);
+                            return false;
                         }
                         finally
                         {
@@ -161,10 +162,11 @@ namespace ElmeVo
             }
             catch (Exception _e)
             {
-                _e.ToString();
+                MessageBox.Show(_e.Message);
+                return false;
             }
 
-            // Returns true even when permission is refused or an error occurs.
+            // Returns true also when permission is refused.
             return true;
 
         }
