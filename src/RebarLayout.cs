@@ -214,12 +214,11 @@ class RebarLayout
         Vector _vecEnd = RebarGeometryHelpers.RoundVector(cs_net_lib.Geo.GetVectorLineSegment(EndBar.MainSegment));
         Vector _vecTop = RebarGeometryHelpers.RoundVector(cs_net_lib.Geo.GetVectorLineSegment(TopBar.MainSegment));
 
-        // The test uses the sum X+Y, so a vector such as (5,-5) would also count as empty. Keep
-        // this in mind when the test is changed.
-        if (Compare.EQ(_vecStart.X + _vecStart.Y, 0)) { StartBar = null; }
-        if (Compare.EQ(_vecMain.X + _vecMain.Y, 0)) { MainBar = null; }
-        if (Compare.EQ(_vecEnd.X + _vecEnd.Y, 0)) { EndBar = null; }
-        if (Compare.EQ(_vecTop.X + _vecTop.Y, 0)) { TopBar = null; }
+        // A bar is empty when its vector has no length in X and Y.
+        if (Compare.EQ(System.Math.Abs(_vecStart.X) + System.Math.Abs(_vecStart.Y), 0)) { StartBar = null; }
+        if (Compare.EQ(System.Math.Abs(_vecMain.X) + System.Math.Abs(_vecMain.Y), 0)) { MainBar = null; }
+        if (Compare.EQ(System.Math.Abs(_vecEnd.X) + System.Math.Abs(_vecEnd.Y), 0)) { EndBar = null; }
+        if (Compare.EQ(System.Math.Abs(_vecTop.X) + System.Math.Abs(_vecTop.Y), 0)) { TopBar = null; }
     }
     //--------------------------------------------------------------------------------
     void BuildTopBar()

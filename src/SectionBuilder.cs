@@ -608,7 +608,7 @@ class SectionBuilder
         // Shortening must not reverse the segment's direction on any axis or collapse it in X and
         // Y. If it does, the end offsets are larger than the segment, and placement stops with an
         // error.
-        if (negativeX != Compare.LT(after.X, 0.0) || negativeY != Compare.LT(after.Y, 0.0) || negativeZ != Compare.LT(after.Z, 0.0) || Compare.EQ(after.X + after.Y, 0.0))
+        if (negativeX != Compare.LT(after.X, 0.0) || negativeY != Compare.LT(after.Y, 0.0) || negativeZ != Compare.LT(after.Z, 0.0) || Compare.EQ(Math.Abs(after.X) + Math.Abs(after.Y), 0.0))
             throw new Exception(StringResources.GetString(24633));
     }
 

@@ -1177,8 +1177,9 @@ internal class WallRebarBuilder
             // The coefficient setters have already replaced plugin default markers and negative
             // values, so this formula always runs on filled-in numbers. For example, Numerator 40,
             // Denominator 100, Scale 2, Offset 10 and d = 16 gives 640 / 132 + 10, which is about
-            // 14.85.
-            num = ((this.CoefficientNumerator * diameter) / (this.CoefficientDenominator + (this.CoefficientScale * diameter))) + this.CoefficientOffset;
+            // 14.85. A divisor of zero (Denominator and Scale both 0) keeps the fallback 40 * d.
+            if (Compare.NZ(this.CoefficientDenominator + (this.CoefficientScale * diameter)))
+                num = ((this.CoefficientNumerator * diameter) / (this.CoefficientDenominator + (this.CoefficientScale * diameter))) + this.CoefficientOffset;
         }
         catch
         {
