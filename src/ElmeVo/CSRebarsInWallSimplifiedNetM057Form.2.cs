@@ -304,7 +304,16 @@ namespace ElmeVo
                         boxList[i].Text = numbers[i];
                     }
                 }
+
+                // Boxes after the last chunk are cleared, so no tail of a longer, earlier path
+                // stays joined to the new one.
+                for (int i = numbers.Count; i < boxList.Count; i++)
+                {
+                    SetAttributeValue(boxList[i], string.Empty);
+                    boxList[i].Text = string.Empty;
+                }
             }
+            reportSelector.Dispose();
         }
 
         protected override void Dispose( bool disposing )

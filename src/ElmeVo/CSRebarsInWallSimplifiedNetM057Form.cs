@@ -108,6 +108,7 @@ namespace ElmeVo
             // At 96 DPI this gives 5 * 1 = 5. At 120 DPI it gives 6.25 → 6. At 144 DPI it gives
             // 7.5 → 8. At 192 DPI it gives 10.
             int delta_x = Convert.ToInt32(MinimumWidthStep * (bit.HorizontalResolution / BaseDpi));
+            bit.Dispose();
 
             // Below 96 DPI the scaled step would fall under 5 px, for example 72 DPI gives 3.75 →
             // 4. The step is held at 5 so the dropdowns never widen by less than at the base

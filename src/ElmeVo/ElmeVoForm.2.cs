@@ -53,7 +53,9 @@ namespace ElmeVo
                 // The padding grows with screen resolution, based on 5 pixels at 96 DPI. At 120
                 // DPI, 6.25 rounds to 6. At 144 DPI, 7.5 rounds to 8, because Convert.ToInt32
                 // rounds halves to the even number.
-                int DXC = Convert.ToInt32(5 * (new Bitmap(1, 1).HorizontalResolution / 96));
+                Bitmap bitmap = new Bitmap(1, 1);
+                int DXC = Convert.ToInt32(5 * (bitmap.HorizontalResolution / 96));
+                bitmap.Dispose();
                 // The padding never goes below 5 pixels, even on screens below 96 DPI.
                 if (DXC < 5) { DXC = 5; }
                 layerCountCombo.Width += DXC;
@@ -619,6 +621,7 @@ namespace ElmeVo
                     boxes[i].Text = string.Empty;
                 }
             }
+            dialog.Dispose();
         }
         protected override void Dispose(bool disposing)
         {
