@@ -726,9 +726,9 @@ internal static class RebarLayoutBuilder
             InterpolationTable.GridValue bendValue;
             if (layers[0].mLayer.mArgument.mOrientation)
             {
-                double callOutDefault = layers[0].mLayer.mArgument.mParent.parameters_BB3(layers[0].mLayer.mArgument.mdiameter);
-                mConcreteGrade = layers[0].mLayer.mArgument.mParent.mConcreteGradeSN.GetValueOrDefault(layers[0].mLayer.mArgument.mParent.parameters_BB0SN(layers[0].mLayer.mArgument.mdiameter));
-                mMinRebarCallOut = layers[0].mLayer.mArgument.mParent.mMinRebarCallOutSN.GetValueOrDefault(callOutDefault);
+                double callOutDefault = layers[0].mLayer.mArgument.mParent.parameters_BB0SN(layers[0].mLayer.mArgument.mdiameter);
+                mConcreteGrade = layers[0].mLayer.mArgument.mParent.mConcreteGradeSN.GetValueOrDefault(callOutDefault);
+                mMinRebarCallOut = layers[0].mLayer.mArgument.mParent.mMinRebarCallOutSN.GetValueOrDefault(layers[0].mLayer.mArgument.mParent.parameters_BB3(layers[0].mLayer.mArgument.mdiameter));
             }
             else
             {

@@ -2200,7 +2200,8 @@ class SectionBuilder
         List<double> leading = new List<double>(spacing.LeadingSpacings);
         List<double> primary = new List<double>(spacing.PrimarySpacings);
         List<double> trailing = new List<double>(spacing.TrailingSpacings);
-        // Zero steps are dropped as CreateLines drops them; repeated, one would never move on.
+        // Zero steps are dropped as CreateLines drops them: the last step repeats, and a zero one
+        // would never move position on.
         primary.RemoveAll(step => Compare.EQ(step, 0.0));
         int startIndex = -1;
         int middleIndex = -1;
