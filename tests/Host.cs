@@ -83,7 +83,7 @@ static class Host
         plane1.Add(new Point[] { builder.FirstPoint, builder.SecondPoint, builder.ThirdPoint });
         plane1.Begin(new Point(builder.SecondPoint), x, y);
         builder.SelectedPart.Select();
-        plugin.GetType().GetMethod("cf_getExtreme", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plugin, null);
+        plugin.GetType().GetMethod("ClampPointsToWall", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plugin, null);
         plane1.End();
         y = Geo.GetVectorLineSegment(builder.FirstPoint, builder.SecondPoint);
         down = Projection.PointToLine(builder.ThirdPoint, new Line(builder.FirstPoint, builder.SecondPoint));

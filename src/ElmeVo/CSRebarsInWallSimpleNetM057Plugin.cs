@@ -68,10 +68,9 @@ namespace ElmeVo
                     _probeBeam.EndPoint = new Point(10.0, 0.0, 0.0);
                     _probeBeam.Profile.ProfileString = StringResources.cvr(24644);
                     _probeBeam.Insert();
-                    bool _isDeleted = _probeBeam.Delete();
+                    _probeBeam.Delete();
 
-                    var cc = this._inputs;
-                    if (cc == null)
+                    if (this._inputs == null)
                     {
                         this._inputs = input;
                         _builder.ProcessInputs(this._inputs);
@@ -88,13 +87,13 @@ namespace ElmeVo
 
                         // The origin goes to the box minimum at Z 0 with the axes unchanged, so
                         // the box then spans from 0 to Maximum in X and Y.
-                        var _CenterPoint = _sldWall.MinimumPoint;
-                        _CenterPoint.Z = 0;
+                        var _origin = _sldWall.MinimumPoint;
+                        _origin.Z = 0;
 
-                        var _vectorXL_2d = new Vector(1, 0, 0);
-                        var _vectorYO_2d = new Vector(0, 1, 0);
+                        var _xAxis = new Vector(1, 0, 0);
+                        var _yAxis = new Vector(0, 1, 0);
 
-                        plane.Begin(_CenterPoint, _vectorXL_2d, _vectorYO_2d);
+                        plane.Begin(_origin, _xAxis, _yAxis);
 
                         // The solid is read again because the earlier one was measured before the
                         // origin moved.
@@ -111,9 +110,9 @@ namespace ElmeVo
 
                         try
                         {
-                            var _transaction = new RebarLayout(_builder);
-                            _transaction.BuildLayout();
-                            var _sectionBuilder = new SectionBuilder(_transaction, _builder);
+                            var _layout = new RebarLayout(_builder);
+                            _layout.BuildLayout();
+                            var _sectionBuilder = new SectionBuilder(_layout, _builder);
                             _sectionBuilder.RunCuts();
                         }
                         catch (Exception _eRR)

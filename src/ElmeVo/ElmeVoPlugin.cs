@@ -18,12 +18,12 @@ namespace ElmeVo
     [InputObjectDependency(PluginBase.InputObjectDependency.NOT_DEPENDENT)]
     public class ElmeVoPlugin : PluginBase
     {
-        private WallRebarBuilder _sldPlugin;
+        private WallRebarBuilder _builder;
 
-        private List<InputDefinition> _sldInput;
+        private List<InputDefinition> _inputs;
         public ElmeVoPlugin(PluginData data)
         {
-            this._sldPlugin = new WallRebarBuilder(this, data);
+            this._builder = new WallRebarBuilder(this, data);
 
         }
 
@@ -36,7 +36,7 @@ namespace ElmeVo
         {
             Picker p = new Picker();
 
-            this._sldInput = new List<InputDefinition>();
+            this._inputs = new List<InputDefinition>();
 
             try
             {
@@ -56,16 +56,16 @@ namespace ElmeVo
                 InputDefinition ptIn2 = new InputDefinition(pt2);
                 InputDefinition ptIn3 = new InputDefinition(pt3);
                 InputDefinition ptIn = new InputDefinition(pt);
-                this._sldInput.Add(obj1);
-                this._sldInput.Add(ptIn2);
-                this._sldInput.Add(ptIn3);
-                this._sldInput.Add(ptIn);
+                this._inputs.Add(obj1);
+                this._inputs.Add(ptIn2);
+                this._inputs.Add(ptIn3);
+                this._inputs.Add(ptIn);
             }
             catch
             {
             }
-            _sldPlugin.ProcessInputs(_sldInput);
-            return this._sldInput;
+            _builder.ProcessInputs(_inputs);
+            return this._inputs;
         }
 
         public override bool Run(List<InputDefinition> input)
@@ -81,69 +81,68 @@ namespace ElmeVo
                     // Resets the Id counter so that repeated runs give the same Ids.
                     RebarSegment.InstanceCount = 0;
 
-                    var _mdl_obj_A_virtual = new Beam();
-                    _mdl_obj_A_virtual.Class = StringResources.cvr(24653);
-                    _mdl_obj_A_virtual.StartPoint = new Point(0.0, 0.0, 0.0);
-                    _mdl_obj_A_virtual.EndPoint = new Point(10.0, 0.0, 0.0);
-                    _mdl_obj_A_virtual.Profile.ProfileString = StringResources.cvr(24644);
-                    _mdl_obj_A_virtual.Insert();
-                    bool isDeleteUserInputObj = _mdl_obj_A_virtual.Delete();
+                    var _probeBeam = new Beam();
+                    _probeBeam.Class = StringResources.cvr(24653);
+                    _probeBeam.StartPoint = new Point(0.0, 0.0, 0.0);
+                    _probeBeam.EndPoint = new Point(10.0, 0.0, 0.0);
+                    _probeBeam.Profile.ProfileString = StringResources.cvr(24644);
+                    _probeBeam.Insert();
+                    _probeBeam.Delete();
 
                     // Null when the model is being regenerated and DefineInput did not run in this
                     // instance; the stored input is then used.
-                    var cc = this._sldInput;
-                    if (cc == null)
+                    if (this._inputs == null)
                     {
-                        this._sldInput = input;
-                        _sldPlugin.ProcessInputs(this._sldInput);
+                        this._inputs = input;
+                        _builder.ProcessInputs(this._inputs);
                     }
 
-                    if (this._sldPlugin.IsValid)
+                    if (this._builder.IsValid)
                     {
                         // Flattens the second and third points to the first point's Z in the
                         // part's own coordinate system before the points are clamped.
-                        var plane = new SetPlane(_sldPlugin.TeklaModel);
-                        plane.Add(new Point[] { _sldPlugin.FirstPoint, _sldPlugin.SecondPoint, _sldPlugin.ThirdPoint });
-                        plane.Begin(_sldPlugin.SelectedPart.GetCoordinateSystem());
+                        var plane = new SetPlane(_builder.TeklaModel);
+                        plane.Add(new Point[] { _builder.FirstPoint, _builder.SecondPoint, _builder.ThirdPoint });
+                        plane.Begin(_builder.SelectedPart.GetCoordinateSystem());
 
-                        _sldPlugin.SecondPoint.Z = _sldPlugin.FirstPoint.Z;
-                        _sldPlugin.ThirdPoint.Z = _sldPlugin.FirstPoint.Z;
+                        _builder.SecondPoint.Z = _builder.FirstPoint.Z;
+                        _builder.ThirdPoint.Z = _builder.FirstPoint.Z;
 
                         plane.End();
 
                         // The local X axis runs from first to second, and the local Y axis from
                         // the third point square onto that line, so the wall lies axis-aligned in
-                        // the work plane that cf_getExtreme uses.
-                        Point _ptDown = Projection.PointToLine(_sldPlugin.ThirdPoint, new Tekla.Structures.Geometry3d.Line(_sldPlugin.FirstPoint, _sldPlugin.SecondPoint));
-                        Vector _v3X = cs_net_lib.Geo.GetVectorLineSegment(_sldPlugin.FirstPoint, _sldPlugin.SecondPoint);
-                        Vector _v3Y = cs_net_lib.Geo.GetVectorLineSegment(_sldPlugin.ThirdPoint, _ptDown);
+                        // the work plane that ClampPointsToWall uses.
+                        Point _ptDown = Projection.PointToLine(_builder.ThirdPoint, new Tekla.Structures.Geometry3d.Line(_builder.FirstPoint, _builder.SecondPoint));
+                        Vector _v3X = cs_net_lib.Geo.GetVectorLineSegment(_builder.FirstPoint, _builder.SecondPoint);
+                        Vector _v3Y = cs_net_lib.Geo.GetVectorLineSegment(_builder.ThirdPoint, _ptDown);
 
-                        SetPlane _plane1 = new SetPlane(_sldPlugin.TeklaModel);
-                        _plane1.Add(new Point[] { _sldPlugin.FirstPoint, _sldPlugin.SecondPoint, _sldPlugin.ThirdPoint });
-                        _plane1.Begin(new Point(_sldPlugin.SecondPoint), _v3X, _v3Y);
+                        SetPlane _plane1 = new SetPlane(_builder.TeklaModel);
+                        _plane1.Add(new Point[] { _builder.FirstPoint, _builder.SecondPoint, _builder.ThirdPoint });
+                        _plane1.Begin(new Point(_builder.SecondPoint), _v3X, _v3Y);
 
                         // The part is selected again so its solid is reported in the work plane
                         // that is now current.
-                        _sldPlugin.SelectedPart.Select();
+                        _builder.SelectedPart.Select();
 
-                        cf_getExtreme();
+                        ClampPointsToWall();
 
                         _plane1.End();
 
                         // The axes are rebuilt from the clamped points with X and Y swapped, so
                         // BuildLayout sees the wall in the orientation it expects.
-                        _v3Y = cs_net_lib.Geo.GetVectorLineSegment(_sldPlugin.FirstPoint, _sldPlugin.SecondPoint);
-                        _ptDown = Projection.PointToLine(_sldPlugin.ThirdPoint, new Tekla.Structures.Geometry3d.Line(_sldPlugin.FirstPoint, _sldPlugin.SecondPoint));
+                        _v3Y = cs_net_lib.Geo.GetVectorLineSegment(_builder.FirstPoint, _builder.SecondPoint);
+                        _ptDown = Projection.PointToLine(_builder.ThirdPoint, new Tekla.Structures.Geometry3d.Line(_builder.FirstPoint, _builder.SecondPoint));
 
-                        _v3X = cs_net_lib.Geo.GetVectorLineSegment(_sldPlugin.ThirdPoint, _ptDown);
+                        _v3X = cs_net_lib.Geo.GetVectorLineSegment(_builder.ThirdPoint, _ptDown);
 
-                        _plane1.Begin(_sldPlugin.SecondPoint, _v3X, _v3Y);
+                        _plane1.Begin(_builder.SecondPoint, _v3X, _v3Y);
 
                         try
                         {
-                            var _transaction = new RebarLayout(_sldPlugin);
-                            _transaction.BuildLayout();
-                            var _sectionBuilder = new SectionBuilder(_transaction, _sldPlugin);
+                            var _layout = new RebarLayout(_builder);
+                            _layout.BuildLayout();
+                            var _sectionBuilder = new SectionBuilder(_layout, _builder);
                             _sectionBuilder.RunCuts();
                         }
                         catch (Exception _eRR)
@@ -202,34 +201,28 @@ namespace ElmeVo
         /// Clamps all three points in place to the wall's bounding rectangle in the current plane,
         /// then moves them to the height of the box centre.
         /// </summary>
-        void cf_getExtreme()
+        void ClampPointsToWall()
         {
-            Solid _sldWall = _sldPlugin.SelectedPart.GetSolid();
-            var _s = new List<Point>();
-            Point pto = Geo.GetCenterPoint3D(_sldWall.MinimumPoint, _sldWall.MaximumPoint);
+            Solid _sldWall = _builder.SelectedPart.GetSolid();
+            var _outline = new List<Point>();
+            Point _center = Geo.GetCenterPoint3D(_sldWall.MinimumPoint, _sldWall.MaximumPoint);
 
-            _s.Add(new Point(_sldWall.MinimumPoint.X, _sldWall.MinimumPoint.Y, 0));
-            _s.Add(new Point(_sldWall.MaximumPoint.X, _sldWall.MinimumPoint.Y, 0));
-            _s.Add(new Point(_sldWall.MaximumPoint.X, _sldWall.MaximumPoint.Y, 0));
-            _s.Add(new Point(_sldWall.MinimumPoint.X, _sldWall.MaximumPoint.Y, 0));
+            _outline.Add(new Point(_sldWall.MinimumPoint.X, _sldWall.MinimumPoint.Y, 0));
+            _outline.Add(new Point(_sldWall.MaximumPoint.X, _sldWall.MinimumPoint.Y, 0));
+            _outline.Add(new Point(_sldWall.MaximumPoint.X, _sldWall.MaximumPoint.Y, 0));
+            _outline.Add(new Point(_sldWall.MinimumPoint.X, _sldWall.MaximumPoint.Y, 0));
 
-            Point _ptSP = _sldPlugin.FirstPoint;
-            List<Point> _pl = _s;
-            Solid _sld = _sldWall;
-            ClampPointToSolid(_ptSP, _pl, _sld);
+            ClampPointToSolid(_builder.FirstPoint, _outline, _sldWall);
 
-            Point _ptEP = _sldPlugin.SecondPoint;
-            List<Point> _pl1 = _s;
-            Solid _sld1 = _sldWall;
-            ClampPointToSolid(_ptEP, _pl1, _sld1);
+            ClampPointToSolid(_builder.SecondPoint, _outline, _sldWall);
 
-            ClampPointToSolid(_sldPlugin.ThirdPoint, _s, _sldWall);
+            ClampPointToSolid(_builder.ThirdPoint, _outline, _sldWall);
 
-            _sldPlugin.FirstPoint.Z = pto.Z;
+            _builder.FirstPoint.Z = _center.Z;
 
-            _sldPlugin.SecondPoint.Z = pto.Z;
+            _builder.SecondPoint.Z = _center.Z;
 
-            _sldPlugin.ThirdPoint.Z = pto.Z;
+            _builder.ThirdPoint.Z = _center.Z;
         }
     }
 }
