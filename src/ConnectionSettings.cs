@@ -1,8 +1,8 @@
 class ConnectionSettings{
-  private EndDetail screenrebar;
-  private EndDetail screenstirup;
-  private EndDetail continiusStirup;
-  private bool propsStirup;
+  private EndDetail startEnd;
+  private EndDetail endEnd;
+  private EndDetail middleEnd;
+  private bool isEnabled;
 
   public ConnectionSettings(){
     StartEnd  = new EndDetail();
@@ -22,23 +22,23 @@ class ConnectionSettings{
   }
 
   public EndDetail StartEnd{
-    get {return screenrebar;} 
-    set {screenrebar = value;}
+    get {return startEnd;} 
+    set {startEnd = value;}
   }
 
   public EndDetail EndEnd{
-    get {return screenstirup;} 
-    set {screenstirup = value;}
+    get {return endEnd;} 
+    set {endEnd = value;}
   }
 
   public EndDetail MiddleEnd{
-    get {return continiusStirup;} 
-    set {continiusStirup = value;}
+    get {return middleEnd;} 
+    set {middleEnd = value;}
   }
 
   public bool IsEnabled{
-    get {return propsStirup;} 
-    set {propsStirup = value;}
+    get {return isEnabled;} 
+    set {isEnabled = value;}
   }
 
   /// <summary>
@@ -53,51 +53,51 @@ class ConnectionSettings{
 	}
 
   public class EndDetail{
-    private int val;
-    private RebarLine.EdgeFlag sc_c;
-    private RebarLine.EdgeFlag st_c;
+    private int number;
+    private RebarLine.EdgeFlag endFlag;
+    private RebarLine.EdgeFlag startFlag;
 
     /// <summary>
     /// Number starts at -1, which the setter itself never stores, so a freshly made detail can be
     /// told from one that has been assigned.
     /// </summary>
     public EndDetail(){
-      val     = -1;
+      number  = -1;
       Shape   = 0;
       Profile = 0;
     }
 
     public EndDetail(EndDetail src){
-      val     = src.val;
+      number  = src.number;
       Shape   = src.Shape;
       Profile = src.Profile;
     }
 
     public RebarLine.EdgeFlag Shape{
-      get {return sc_c;} 
-      set {sc_c = value;}
+      get {return endFlag;} 
+      set {endFlag = value;}
     }
 
     public int Number{
-      get {return val;} 
+      get {return number;} 
       // Negative input is clamped to 0.
       set {
         if(value < 0) 
-          val = 0; 
+          number = 0; 
         else
-          val = value;
+          number = value;
       }
     }
 
     public RebarLine.EdgeFlag Profile{
-      get {return st_c;} 
-      set {st_c = value;}
+      get {return startFlag;} 
+      set {startFlag = value;}
     }
 
     // The names the builder writes: StartFlag is Profile, EndFlag is Shape, Count is Number but stored
     // as given, so ApplyDefaults still sees the host's unset marker (int.MinValue).
-    public RebarLine.EdgeFlag StartFlag{ get {return st_c;} set {st_c = value;} }
-    public RebarLine.EdgeFlag EndFlag{ get {return sc_c;} set {sc_c = value;} }
-    public int Count{ get {return val;} set {val = value;} }
+    public RebarLine.EdgeFlag StartFlag{ get {return startFlag;} set {startFlag = value;} }
+    public RebarLine.EdgeFlag EndFlag{ get {return endFlag;} set {endFlag = value;} }
+    public int Count{ get {return number;} set {number = value;} }
   }
  }
