@@ -19,8 +19,8 @@ class RebarSegment
         Top,
         Bottom,
         None,
-        Additional,                 // SB's name for a layer no bar of RebarLayout gets
-        Above = Top,                // SB's names of the four RebarLayout bars: MainBar, StartBar, EndBar, TopBar
+        Additional,                 // SectionBuilder's name for a layer no bar of RebarLayout gets
+        Above = Top,                // SectionBuilder's names of the four RebarLayout bars: MainBar, StartBar, EndBar, TopBar
         Main = Left,
         Below = Right,
         Vertical = Bottom,          // the vertical layer (SecondaryLimit, the vertical class, in PartSettings)
