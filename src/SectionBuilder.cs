@@ -77,7 +77,7 @@ class SectionBuilder
     {
         // Opening contours must exist before any BuildLines call, because cutting, trimming and
         // end settings all index contourBuilder[0] and [1].
-        contourBuilder = Create_Celem();
+        contourBuilder = CreateContours();
 
         bool aboveStart = false;
         bool aboveEnd = false;
@@ -621,7 +621,7 @@ class SectionBuilder
         if (segment == null)
             return;
 
-        SetPlane plane = Create_SP(segment);
+        SetPlane plane = CreatePlane(segment);
         try
         {
             // The layer's own segment is shortened here in place, unlike BuildLines, which works
@@ -669,7 +669,7 @@ class SectionBuilder
         SetPlane plane = null;
         try
         {
-            plane = Create_SP(copy);
+            plane = CreatePlane(copy);
             AdjustSegment(copy, spacing, startOffset, endOffset, startCover, endCover);
 
             LineSegment startBoundary = null;
@@ -1108,13 +1108,13 @@ class SectionBuilder
     /// booleans are attached to it, and the cut parts are sectioned to find the openings. The
     /// copy's own sections give the outer contours, and the copy is deleted afterwards.
     /// </summary>
-    private ContourBuilder Create_Celem()
+    private ContourBuilder CreateContours()
     {
         SetPlane SP = null;
         ContourBuilder C = null;
         try
         {
-            SP = Create_SP(startBar);
+            SP = CreatePlane(startBar);
 
             builder.SelectedPart.Select();
             builder.SelectedSolid = builder.SelectedPart.GetSolid(); //  Ищем заданную деталь (стену), определяя её solid
@@ -1421,7 +1421,7 @@ class SectionBuilder
     /// main one in X. Other sides use fixed axes, with X flipped for Back and Y flipped when the
     /// main segment is above the cross segment.
     /// </summary>
-    private SetPlane Create_SP(RebarSegment segment)
+    private SetPlane CreatePlane(RebarSegment segment)
     {
         SetPlane SP = new SetPlane(builder.TeklaModel);
         Point[] FirstFace = new Point[2] { segment.MainSegment.Point1, segment.MainSegment.Point2 };
@@ -1468,7 +1468,7 @@ class SectionBuilder
                 break;
         }
 
-        // Contours exist only after Create_Celem, so the first plane is set up without them.
+        // Contours exist only after CreateContours, so the first plane is set up without them.
         if (contourBuilder != null)
         {
             contourBuilder.WriteContours(SP);
