@@ -1429,41 +1429,41 @@ class SectionBuilder
         Point[] SecondFace = new Point[2] { segment.CrossSegment.Point1, segment.CrossSegment.Point2 };
         SP.Add(SecondFace);
 
-        Vector vecZ;
-        Vector vecY;
+        Vector yAxis;
+        Vector xAxis;
 
         switch (segment.Side)
         {
             case (BarSide.Top):
-                vecZ = new Vector(segment.MainSegment.Point1.Y - segment.MainSegment.Point2.Y, 0, 0);
-                vecY = new Vector(0, segment.MainSegment.Point1.X - segment.CrossSegment.Point2.X, 0);
+                yAxis = new Vector(segment.MainSegment.Point1.Y - segment.MainSegment.Point2.Y, 0, 0);
+                xAxis = new Vector(0, segment.MainSegment.Point1.X - segment.CrossSegment.Point2.X, 0);
 
                 if (Compare.LT(segment.CrossSegment.Point2.X, segment.MainSegment.Point1.X))
                 {
-                    vecZ.X = -vecZ.X;
-                    vecY.Y = -vecY.Y;
+                    yAxis.X = -yAxis.X;
+                    xAxis.Y = -xAxis.Y;
                 }
                 break;
             case (BarSide.Front):
-                vecZ = new Vector(segment.MainSegment.Point2.Y - segment.MainSegment.Point1.Y, 0, 0);
-                vecY = new Vector(0, segment.CrossSegment.Point2.X - segment.MainSegment.Point1.X, 0);
+                yAxis = new Vector(segment.MainSegment.Point2.Y - segment.MainSegment.Point1.Y, 0, 0);
+                xAxis = new Vector(0, segment.CrossSegment.Point2.X - segment.MainSegment.Point1.X, 0);
 
                 if (Compare.LT(segment.CrossSegment.Point2.X, segment.MainSegment.Point1.X))
                 {
-                    vecZ.X = -vecZ.X;
-                    vecY.Y = -vecY.Y;
+                    yAxis.X = -yAxis.X;
+                    xAxis.Y = -xAxis.Y;
                 }
                 break;
             default:
-                vecZ = new Vector(0, 1, 0);
-                vecY = new Vector(1, 0, 0);
+                yAxis = new Vector(0, 1, 0);
+                xAxis = new Vector(1, 0, 0);
                 if (segment.Side == BarSide.Back)
                 {
-                    vecY.X = -vecY.X;
+                    xAxis.X = -xAxis.X;
                 }
                 if (Compare.GT(segment.MainSegment.Point1.Y, segment.CrossSegment.Point1.Y))
                 {
-                    vecZ.Y = -vecZ.Y;
+                    yAxis.Y = -yAxis.Y;
                 }
                 break;
         }
@@ -1473,7 +1473,7 @@ class SectionBuilder
         {
             contourBuilder.WriteContours(SP);
         }
-        SP.Begin(segment.MainSegment.Point1, vecY, vecZ);
+        SP.Begin(segment.MainSegment.Point1, xAxis, yAxis);
         // The solid is re-read so its bounds are in the new local coordinates.
         builder.SelectedSolid = builder.SelectedPart.GetSolid();
         return SP;
