@@ -26,20 +26,20 @@ class SectionBuilder
         Front = 2
     }
 
-    readonly RebarSegment mainBar;
-    readonly RebarSegment endBar;
+    readonly RebarSegment aboveBar;
+    readonly RebarSegment belowBar;
     readonly List<EdgeHandler> handlers;            //  Обработчики, создающие группы арматуры по номеру формы
-    readonly RebarSegment startBar;
+    readonly RebarSegment mainBar;
     readonly WallRebarBuilder builder;              //  Основные параметры
-    readonly RebarSegment topBar;
+    readonly RebarSegment verticalBar;
     ContourBuilder contourBuilder;                  //  Контуры проемов в сечениях стены
 
     public SectionBuilder(RebarLayout layout, WallRebarBuilder builder)
     {
-        mainBar = layout.MainBar;
-        startBar = layout.StartBar;
-        endBar = layout.EndBar;
-        topBar = layout.TopBar;
+        aboveBar = layout.MainBar;
+        mainBar = layout.StartBar;
+        belowBar = layout.EndBar;
+        verticalBar = layout.TopBar;
         this.builder = builder;
 
         // Indexed by ShapeCode - 1 in CreateRebars, so the twelve entries cover shape codes 1 to
@@ -61,10 +61,10 @@ class SectionBuilder
 
         // Each flag needs the layer's segment to exist, horizontal creation to be on (except
         // stirrups) and a placement other than None. Note which segment feeds which flag.
-        builder.UseFirstRebar = mainBar != null && builder.CreateHorizontal && builder.AboveHorizontalPlacement != PlacementType.None;
-        builder.UseThirdRebar = startBar != null && builder.CreateHorizontal && builder.MainHorizontalPlacement != PlacementType.None;
-        builder.UseSecondRebar = endBar != null && builder.CreateHorizontal && builder.BelowHorizontalPlacement != PlacementType.None;
-        builder.UseCustomStirrups = topBar != null && builder.VerticalPlacement != PlacementType.None;
+        builder.UseFirstRebar = aboveBar != null && builder.CreateHorizontal && builder.AboveHorizontalPlacement != PlacementType.None;
+        builder.UseThirdRebar = mainBar != null && builder.CreateHorizontal && builder.MainHorizontalPlacement != PlacementType.None;
+        builder.UseSecondRebar = belowBar != null && builder.CreateHorizontal && builder.BelowHorizontalPlacement != PlacementType.None;
+        builder.UseCustomStirrups = verticalBar != null && builder.VerticalPlacement != PlacementType.None;
     }
 
     /// <summary>
@@ -86,9 +86,9 @@ class SectionBuilder
         bool belowStart = false;
         bool belowEnd = false;
 
-        List<List<RebarLine>>[] above = BuildLines(mainBar, builder.CreateHorizontal, builder.AboveHorizontalPlacement, builder.AboveRebars, builder.AboveStartOffsetValue, builder.AboveEndOffsetValue, aboveStart, aboveEnd);
-        List<List<RebarLine>>[] main = BuildLines(startBar, builder.CreateHorizontal, builder.MainHorizontalPlacement, builder.MainRebars, builder.MainStartOffset, builder.MainEndOffset, mainStart, mainEnd);
-        List<List<RebarLine>>[] below = BuildLines(endBar, builder.CreateHorizontal, builder.BelowHorizontalPlacement, builder.BelowRebars, builder.BelowStartOffsetValue, builder.BelowEndOffsetValue, belowStart, belowEnd);
+        List<List<RebarLine>>[] above = BuildLines(aboveBar, builder.CreateHorizontal, builder.AboveHorizontalPlacement, builder.AboveRebars, builder.AboveStartOffsetValue, builder.AboveEndOffsetValue, aboveStart, aboveEnd);
+        List<List<RebarLine>>[] main = BuildLines(mainBar, builder.CreateHorizontal, builder.MainHorizontalPlacement, builder.MainRebars, builder.MainStartOffset, builder.MainEndOffset, mainStart, mainEnd);
+        List<List<RebarLine>>[] below = BuildLines(belowBar, builder.CreateHorizontal, builder.BelowHorizontalPlacement, builder.BelowRebars, builder.BelowStartOffsetValue, builder.BelowEndOffsetValue, belowStart, belowEnd);
 
         List<List<RebarLine>>[] horizontal = new List<List<RebarLine>>[] { new List<List<RebarLine>>(), new List<List<RebarLine>>() };
         horizontal[0].AddRange(above[0]);
@@ -109,9 +109,9 @@ class SectionBuilder
         // lines are used as they are.
         if (aboveStart | aboveEnd | mainStart | mainEnd | belowStart | belowEnd)
         {
-            above = BuildLines(mainBar, builder.CreateHorizontal, builder.AboveHorizontalPlacement, builder.AboveRebars, builder.AboveStartOffsetValue, builder.AboveEndOffsetValue, aboveStart, aboveEnd);
-            main = BuildLines(startBar, builder.CreateHorizontal, builder.MainHorizontalPlacement, builder.MainRebars, builder.MainStartOffset, builder.MainEndOffset, mainStart, mainEnd);
-            below = BuildLines(endBar, builder.CreateHorizontal, builder.BelowHorizontalPlacement, builder.BelowRebars, builder.BelowStartOffsetValue, builder.BelowEndOffsetValue, belowStart, belowEnd);
+            above = BuildLines(aboveBar, builder.CreateHorizontal, builder.AboveHorizontalPlacement, builder.AboveRebars, builder.AboveStartOffsetValue, builder.AboveEndOffsetValue, aboveStart, aboveEnd);
+            main = BuildLines(mainBar, builder.CreateHorizontal, builder.MainHorizontalPlacement, builder.MainRebars, builder.MainStartOffset, builder.MainEndOffset, mainStart, mainEnd);
+            below = BuildLines(belowBar, builder.CreateHorizontal, builder.BelowHorizontalPlacement, builder.BelowRebars, builder.BelowStartOffsetValue, builder.BelowEndOffsetValue, belowStart, belowEnd);
             horizontal[0].Clear();
             horizontal[1].Clear();
             horizontal[0].AddRange(above[0]);
@@ -124,13 +124,13 @@ class SectionBuilder
         }
 
         // Vertical bars get no cover-end shortening, so they are built once.
-        List<List<RebarLine>>[] vertical = BuildLines(topBar, true, builder.VerticalPlacement, builder.VerticalRebars, builder.StartOffsetVertical, builder.EndOffsetVertical, false, false);
+        List<List<RebarLine>>[] vertical = BuildLines(verticalBar, true, builder.VerticalPlacement, builder.VerticalRebars, builder.StartOffsetVertical, builder.EndOffsetVertical, false, false);
         ApplyEndSettings(vertical, true);
 
-        CreateRebars(above, mainBar, builder.CreateHorizontal, builder.AboveHorizontalPlacement, builder.AboveRebars, builder.AboveStartOffsetValue, builder.AboveEndOffsetValue, builder.WindowHorizontal.IsEnabled, aboveStart, aboveEnd);
-        CreateRebars(main, startBar, builder.CreateHorizontal, builder.MainHorizontalPlacement, builder.MainRebars, builder.MainStartOffset, builder.MainEndOffset, builder.WindowHorizontal.IsEnabled, mainStart, mainEnd);
-        CreateRebars(below, endBar, builder.CreateHorizontal, builder.BelowHorizontalPlacement, builder.BelowRebars, builder.BelowStartOffsetValue, builder.BelowEndOffsetValue, builder.WindowHorizontal.IsEnabled, belowStart, belowEnd);
-        CreateRebars(vertical, topBar, true, builder.VerticalPlacement, builder.VerticalRebars, builder.StartOffsetVertical, builder.EndOffsetVertical, builder.VerticalWindows.IsEnabled, false, false);
+        CreateRebars(above, aboveBar, builder.CreateHorizontal, builder.AboveHorizontalPlacement, builder.AboveRebars, builder.AboveStartOffsetValue, builder.AboveEndOffsetValue, builder.WindowHorizontal.IsEnabled, aboveStart, aboveEnd);
+        CreateRebars(main, mainBar, builder.CreateHorizontal, builder.MainHorizontalPlacement, builder.MainRebars, builder.MainStartOffset, builder.MainEndOffset, builder.WindowHorizontal.IsEnabled, mainStart, mainEnd);
+        CreateRebars(below, belowBar, builder.CreateHorizontal, builder.BelowHorizontalPlacement, builder.BelowRebars, builder.BelowStartOffsetValue, builder.BelowEndOffsetValue, builder.WindowHorizontal.IsEnabled, belowStart, belowEnd);
+        CreateRebars(vertical, verticalBar, true, builder.VerticalPlacement, builder.VerticalRebars, builder.StartOffsetVertical, builder.EndOffsetVertical, builder.VerticalWindows.IsEnabled, false, false);
     }
 
     /// <summary>
@@ -675,9 +675,9 @@ class SectionBuilder
             LineSegment startBoundary = null;
             LineSegment endBoundary = null;
             // Boundary lines are only needed for trim options that clip to the solid. The segment
-            // sharing startBar's Id is trimmed by TrimMain, which takes no boundary, so it is left
+            // sharing mainBar's Id is trimmed by TrimMain, which takes no boundary, so it is left
             // null here.
-            if (segment.Id != startBar.Id)
+            if (segment.Id != mainBar.Id)
             {
                 Intersect.LineSolidIntersect intersect = new Intersect.LineSolidIntersect(builder.TeklaModel);
                 List<List<Point>> faces = Intersect.GetPartFacesPoints(builder.SelectedPart, Solid.SolidCreationTypeEnum.RAW);
@@ -1114,7 +1114,7 @@ class SectionBuilder
         ContourBuilder C = null;
         try
         {
-            SP = CreatePlane(startBar);
+            SP = CreatePlane(mainBar);
 
             builder.SelectedPart.Select();
             builder.SelectedSolid = builder.SelectedPart.GetSolid(); //  Ищем заданную деталь (стену), определяя её solid
