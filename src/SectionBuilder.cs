@@ -1110,104 +1110,104 @@ class SectionBuilder
     /// </summary>
     private ContourBuilder CreateContours()
     {
-        SetPlane SP = null;
-        ContourBuilder C = null;
+        SetPlane plane = null;
+        ContourBuilder contours = null;
         try
         {
-            SP = CreatePlane(mainBar);
+            plane = CreatePlane(mainBar);
 
             builder.SelectedPart.Select();
             builder.SelectedSolid = builder.SelectedPart.GetSolid(); //  Ищем заданную деталь (стену), определяя её solid
 
-            double A = builder.GetFrontOffset(builder.DefaultOffsetValue);
-            double B = builder.GetBackOffset(builder.DefaultOffsetValue);
-            Point P1 = new Point(0, 0, (builder.SelectedSolid.MaximumPoint.Z - A)); //  Точка плоскости Z1
-            Point P2 = new Point(1000, 0, (builder.SelectedSolid.MaximumPoint.Z - A));//  Точка плоскости Z1
-            Point P3 = new Point(0, 1000, (builder.SelectedSolid.MaximumPoint.Z - A));//  Точка плоскости Z1
-            Point P4 = new Point(0, 0, (builder.SelectedSolid.MinimumPoint.Z + B));//  Точка плоскости Z2
-            Point P5 = new Point(1000, 0, (builder.SelectedSolid.MinimumPoint.Z + B));  //  Точка плоскости Z2
-            Point P6 = new Point(0, 1000, (builder.SelectedSolid.MinimumPoint.Z + B));  //  Точка плоскости Z2
+            double frontOffset = builder.GetFrontOffset(builder.DefaultOffsetValue);
+            double backOffset = builder.GetBackOffset(builder.DefaultOffsetValue);
+            Point P1 = new Point(0, 0, (builder.SelectedSolid.MaximumPoint.Z - frontOffset)); //  Точка плоскости Z1
+            Point P2 = new Point(1000, 0, (builder.SelectedSolid.MaximumPoint.Z - frontOffset));//  Точка плоскости Z1
+            Point P3 = new Point(0, 1000, (builder.SelectedSolid.MaximumPoint.Z - frontOffset));//  Точка плоскости Z1
+            Point P4 = new Point(0, 0, (builder.SelectedSolid.MinimumPoint.Z + backOffset));//  Точка плоскости Z2
+            Point P5 = new Point(1000, 0, (builder.SelectedSolid.MinimumPoint.Z + backOffset));  //  Точка плоскости Z2
+            Point P6 = new Point(0, 1000, (builder.SelectedSolid.MinimumPoint.Z + backOffset));  //  Точка плоскости Z2
             int id = builder.SelectedPart.Identifier.ID;
             // The part is re-read by its ID into a new Beam so the selected part refers to the
             // original again after the copy was inserted.
             builder.SelectedPart.Select();
             builder.SelectedPart.Insert();
-            Part CPart = builder.SelectedPart;
+            Part copy = builder.SelectedPart;
             builder.SelectedPart = null;
             builder.SelectedPart = new Beam();
             builder.SelectedPart.Identifier.ID = id;
             builder.SelectedPart.Select();
 
-            List<List<Point>> F1_line_f = new List<List<Point>>();   //  Массив заполняемый точками составляющими периметр cечения проборза c1
-            List<List<Point>> F2_line_f = new List<List<Point>>();   //  Массив заполняемый точками составляющими периметр cечения проборза c2
+            List<List<Point>> frontOpenings = new List<List<Point>>();   //  Массив заполняемый точками составляющими периметр cечения проборза c1
+            List<List<Point>> backOpenings = new List<List<Point>>();   //  Массив заполняемый точками составляющими периметр cечения проборза c2
 
-            List<Point> F1_line = new List<Point>();
-            List<Point> F2_line = new List<Point>();
+            List<Point> frontOutline = new List<Point>();
+            List<Point> backOutline = new List<Point>();
 
             try
             {
-                Intersect.PlaneSolidIntersect pSI = new Intersect.PlaneSolidIntersect(builder.TeklaModel);
-                ModelObjectEnumerator pmo = builder.SelectedPart.GetBooleans();
+                Intersect.PlaneSolidIntersect planeIntersect = new Intersect.PlaneSolidIntersect(builder.TeklaModel);
+                ModelObjectEnumerator booleans = builder.SelectedPart.GetBooleans();
 
-                while (pmo.MoveNext())
+                while (booleans.MoveNext())
                 {
                     try
                     {
-                        if (pmo.Current != null && pmo.Current.GetType() == typeof(BooleanPart))
+                        if (booleans.Current != null && booleans.Current.GetType() == typeof(BooleanPart))
                         {
-                            bool f1 = false;   //  Метка (проверка) пересечения F1 с деталью
-                            bool f2 = false;   //  Метка (проверка) пересечения F2 с деталью
+                            bool cutsFront = false;   //  Метка (проверка) пересечения F1 с деталью
+                            bool cutsBack = false;   //  Метка (проверка) пересечения F2 с деталью
 
-                            List<List<Point>> Z1_line = Intersect.GetPartFacesPoints(((BooleanPart)pmo.Current).OperativePart, Solid.SolidCreationTypeEnum.RAW);  //  Получаем массив точек составляющих периметр каждой грани выреза
-                            List<List<Point>> f_line1 = pSI.PlaneIntersectList(Z1_line, P1, P2, P3);        //  Создаём плоскость F1, в случае пересечения с ней грани выреза добавляем точки полученной линии с1 в массив F1_line_f
-                            List<List<Point>> f_line2 = pSI.PlaneIntersectList(Z1_line, P4, P5, P6);        //  Создаём плоскость F2, в случае пересечения с ней грани выреза добавляем точки полученной линии с2 в массив F2_line_f
+                            List<List<Point>> cutFaces = Intersect.GetPartFacesPoints(((BooleanPart)booleans.Current).OperativePart, Solid.SolidCreationTypeEnum.RAW);  //  Получаем массив точек составляющих периметр каждой грани выреза
+                            List<List<Point>> frontSections = planeIntersect.PlaneIntersectList(cutFaces, P1, P2, P3);        //  Создаём плоскость F1, в случае пересечения с ней грани выреза добавляем точки полученной линии с1 в массив frontOpenings
+                            List<List<Point>> backSections = planeIntersect.PlaneIntersectList(cutFaces, P4, P5, P6);        //  Создаём плоскость F2, в случае пересечения с ней грани выреза добавляем точки полученной линии с2 в массив backOpenings
 
-                            if (f_line1.Count > 0)
+                            if (frontSections.Count > 0)
                             {
-                                F1_line_f.Add(f_line1[0]);
-                                f1 = true;
+                                frontOpenings.Add(frontSections[0]);
+                                cutsFront = true;
                             }
-                            if (f_line2.Count > 0)
+                            if (backSections.Count > 0)
                             {
-                                F2_line_f.Add(f_line2[0]);
-                                f2 = true;
+                                backOpenings.Add(backSections[0]);
+                                cutsBack = true;
                             }
 
                             // An opening cut by only one plane is projected onto the other, so
                             // both faces list the same openings in the same order.
-                            if (f1 != f2)
+                            if (cutsFront != cutsBack)
                             {
-                                if (f1 == true) //  В случае пересечения F1 c деталью, F2 не пересекается с ней -> 
+                                if (cutsFront == true) //  В случае пересечения F1 c деталью, F2 не пересекается с ней -> 
                                 {
-                                    List<Point> LX = new List<Point>();
+                                    List<Point> projected = new List<Point>();
 
-                                    foreach (Point P8 in f_line1[0])
+                                    foreach (Point P8 in frontSections[0])
                                     {
                                         Point P9 = new Point(P8);
                                         P9.Z = P5.Z;
-                                        LX.Add(P9);
+                                        projected.Add(P9);
                                     }
-                                    F2_line_f.Add(LX);
+                                    backOpenings.Add(projected);
                                 }
                                 else  //  В случае пересечения F2 c деталью, F1 не пересекается с ней 
                                 {
-                                    List<Point> LX = new List<Point>();
+                                    List<Point> projected = new List<Point>();
 
-                                    foreach (Point P8 in f_line2[0])
+                                    foreach (Point P8 in backSections[0])
                                     {
                                         Point P9 = new Point(P8);
                                         P9.Z = P1.Z;
-                                        LX.Add(P9);
+                                        projected.Add(P9);
                                     }
-                                    F1_line_f.Add(LX);
+                                    frontOpenings.Add(projected);
                                 }
                             }
                         }
-                        else if (pmo.Current != null)
+                        else if (booleans.Current != null)
                         {
-                            Tekla.Structures.Model.Boolean b0 = pmo.Current as Tekla.Structures.Model.Boolean;
-                            b0.Father = CPart;
-                            b0.Insert();
+                            Tekla.Structures.Model.Boolean boolean = booleans.Current as Tekla.Structures.Model.Boolean;
+                            boolean.Father = copy;
+                            boolean.Insert();
                         }
                     }
                     catch
@@ -1215,28 +1215,28 @@ class SectionBuilder
                     }
                 }
 
-                List<List<Point>> F1_LINE = Intersect.GetPartFacesPoints(CPart, Solid.SolidCreationTypeEnum.RAW);
+                List<List<Point>> copyFaces = Intersect.GetPartFacesPoints(copy, Solid.SolidCreationTypeEnum.RAW);
 
                 // Index [0] takes the first section loop as the outer contour. If no section is
                 // found, the lists stay empty.
-                F1_line = new List<Point>(pSI.PlaneIntersectList(F1_LINE, P1, P2, P3)[0]);
-                F2_line = new List<Point>(pSI.PlaneIntersectList(F1_LINE, P4, P5, P6)[0]);
+                frontOutline = new List<Point>(planeIntersect.PlaneIntersectList(copyFaces, P1, P2, P3)[0]);
+                backOutline = new List<Point>(planeIntersect.PlaneIntersectList(copyFaces, P4, P5, P6)[0]);
             }
             catch { }
-            CPart.Delete();
-            C = new ContourBuilder(F1_line, F2_line, F1_line_f, F2_line_f, builder);
+            copy.Delete();
+            contours = new ContourBuilder(frontOutline, backOutline, frontOpenings, backOpenings, builder);
         }
         catch
         {
-            C = null;
+            contours = null;
         }
-        if (C != null)
-            C.WriteContours(SP);
-        if (SP != null)
-            SP.End();
+        if (contours != null)
+            contours.WriteContours(plane);
+        if (plane != null)
+            plane.End();
 
         builder.SelectedPart.Select();
-        return C;
+        return contours;
     }
 
     /// <summary>
