@@ -1423,11 +1423,11 @@ class SectionBuilder
     /// </summary>
     private SetPlane CreatePlane(RebarSegment segment)
     {
-        SetPlane SP = new SetPlane(builder.TeklaModel);
+        SetPlane plane = new SetPlane(builder.TeklaModel);
         Point[] FirstFace = new Point[2] { segment.MainSegment.Point1, segment.MainSegment.Point2 };
-        SP.Add(FirstFace);
+        plane.Add(FirstFace);
         Point[] SecondFace = new Point[2] { segment.CrossSegment.Point1, segment.CrossSegment.Point2 };
-        SP.Add(SecondFace);
+        plane.Add(SecondFace);
 
         Vector yAxis;
         Vector xAxis;
@@ -1471,12 +1471,12 @@ class SectionBuilder
         // Contours exist only after CreateContours, so the first plane is set up without them.
         if (contourBuilder != null)
         {
-            contourBuilder.WriteContours(SP);
+            contourBuilder.WriteContours(plane);
         }
-        SP.Begin(segment.MainSegment.Point1, xAxis, yAxis);
+        plane.Begin(segment.MainSegment.Point1, xAxis, yAxis);
         // The solid is re-read so its bounds are in the new local coordinates.
         builder.SelectedSolid = builder.SelectedPart.GetSolid();
-        return SP;
+        return plane;
     }
 
     /// <summary>
