@@ -726,8 +726,8 @@ internal static class RebarLayoutBuilder
             InterpolationTable.GridValue bendValue;
             if (layers[0].mLayer.mArgument.mOrientation)
             {
-                double callOutDefault = layers[0].mLayer.mArgument.mParent.parameters_BB0SN(layers[0].mLayer.mArgument.mdiameter);
-                mConcreteGrade = layers[0].mLayer.mArgument.mParent.mConcreteGradeSN.GetValueOrDefault(callOutDefault);
+                double concreteGradeDefault = layers[0].mLayer.mArgument.mParent.parameters_BB0SN(layers[0].mLayer.mArgument.mdiameter);
+                mConcreteGrade = layers[0].mLayer.mArgument.mParent.mConcreteGradeSN.GetValueOrDefault(concreteGradeDefault);
                 mMinRebarCallOut = layers[0].mLayer.mArgument.mParent.mMinRebarCallOutSN.GetValueOrDefault(layers[0].mLayer.mArgument.mParent.parameters_BB3(layers[0].mLayer.mArgument.mdiameter));
             }
             else
