@@ -74,7 +74,7 @@ class RebarLayout
         // Starts true and is cleared in the "first point below second" branch of the Y-dominant
         // case and the "first point left of second" branch of the X-dominant case. Together with
         // Direction it gives the sign passed to every bar.
-        bool _b = true;
+        bool _isForward = true;
         // The longer picked span picks the axis the wall runs along. With first (0,0) and second
         // (200,3000), lenX 200 is less than lenY 3000, so the bars run in Y and the cross offset
         // comes from the third point's X.
@@ -134,7 +134,7 @@ class RebarLayout
                 StartBar.Side = RebarSegment.BarSide.Bottom;
                 EndBar.Side = RebarSegment.BarSide.Bottom;
 
-                _b = false;
+                _isForward = false;
             }
         }
         else
@@ -187,18 +187,18 @@ class RebarLayout
                 StartBar.Side = RebarSegment.BarSide.Right;
                 EndBar.Side = RebarSegment.BarSide.Right;
 
-                _b = false;
+                _isForward = false;
             }
         }
         // A Direction of 1 flips the sign chosen from the geometry, so the user can mirror the
         // bars to the other face.
         if (_main.Direction == 1)
         {
-            _b = !_b;
+            _isForward = !_isForward;
         }
-        MainBar.SetDirection(_b);
-        StartBar.SetDirection(_b);
-        EndBar.SetDirection(_b);
+        MainBar.SetDirection(_isForward);
+        StartBar.SetDirection(_isForward);
+        EndBar.SetDirection(_isForward);
 
         // Runs after StartBar has its direction, because the top bar takes its sign as the
         // opposite of StartBar's.
