@@ -83,8 +83,7 @@ class RebarLayout
             // Every bar point is a fresh Point with Z forced to 0, so later edits to the bars
             // never move the builder's picked points.
             MainBar.MainSegment.Point2 = new Point(_main.FirstPoint);
-            Point _ptNormal = MainBar.MainSegment.Point2;
-            _ptNormal.Z = 0;
+            MainBar.MainSegment.Point2.Z = 0;
             MainBar.CrossSegment.Point2 = new Point(_main.FirstPoint);
             MainBar.CrossSegment.Point2.X = _main.ThirdPoint.X;
             MainBar.CrossSegment.Point2.Z = 0;
