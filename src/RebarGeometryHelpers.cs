@@ -91,9 +91,9 @@ internal static class RebarGeometryHelpers
 	/// Rounds each component to a whole number, so a nearly axis-aligned direction such as (0.9999,
 	/// 0.0001, 0) becomes (1, 0, 0).
 	/// </summary>
-	public static Vector RoundVector(Vector _Point)
+	public static Vector RoundVector(Vector _Vector)
 	{
-		Vector vector = new Vector(_Point);
+		Vector vector = new Vector(_Vector);
 		vector.X = Math.Round(vector.X, 0);
 		vector.Y = Math.Round(vector.Y, 0);
 		vector.Z = Math.Round(vector.Z, 0);
