@@ -39,8 +39,8 @@ class ContourBuilder: List<Tuple<List<ContourBuilder.ContourPath>, List<Point>>>
 
     //-------------------------------------------
 
-    Utils(pl1, vr1, vr3);
-    Utils(pl2, vr2, vr4);
+    ClassifyEdges(pl1, vr1, vr3);
+    ClassifyEdges(pl2, vr2, vr4);
   }
 
   /// <summary>
@@ -56,7 +56,7 @@ class ContourBuilder: List<Tuple<List<ContourBuilder.ContourPath>, List<Point>>>
     }
     // Picks the outline (first or second) and the edge-class list (vertical or horizontal probe),
     // then shrinks the outline by the per-edge distances.
-    List<double> ht = Htrain(vpl, h, h1, h2, h3, h4);
+    List<double> ht = EdgeOffsets(vpl, h, h1, h2, h3, h4);
 
     return PolygonOperation.ResizePolygon(buf, ht);
   }
@@ -79,7 +79,7 @@ class ContourBuilder: List<Tuple<List<ContourBuilder.ContourPath>, List<Point>>>
   /// Inside gets 0. Example: with h3 = 50, a TopEdge gets -50. The list keeps the order of ver, so
   /// it lines up with the edges only while ver has one entry per edge.
   /// </summary>
-  private static List<double> Htrain(List<EdgeType> ver, double h, double h1, double h2, double h3, double h4){
+  private static List<double> EdgeOffsets(List<EdgeType> ver, double h, double h1, double h2, double h3, double h4){
     List<double> ht = new List<double>(ver.Count);
     
     for(int i = 0; i < ver.Count; i++){
@@ -114,7 +114,7 @@ class ContourBuilder: List<Tuple<List<ContourBuilder.ContourPath>, List<Point>>>
   /// every clipped piece that matches, so an edge can add more than one entry, or exactly one
   /// Inside.
   /// </summary>
-  private static void Utils(List<Point> pl, List<EdgeType> vc, List<EdgeType> vd){
+  private static void ClassifyEdges(List<Point> pl, List<EdgeType> vc, List<EdgeType> vd){
     for(int i = 0; i < pl.Count; i++){
       // Wraps to vertex 0 so that the closing edge from the last point back to the first is also
       // classified.
@@ -261,8 +261,8 @@ class ContourBuilder: List<Tuple<List<ContourBuilder.ContourPath>, List<Point>>>
 
       // Start kind comes from the vertical-edge crossings and the min-X side; end kind comes from
       // the horizontal-edge crossings and the min-Y side.
-      StartKind = SetStv(countX, TouchesMinX);
-      EndKind = SetStv(countY, TouchesMinY);
+      StartKind = ToVertexKind(countX, TouchesMinX);
+      EndKind = ToVertexKind(countY, TouchesMinY);
     }
 
     public bool TouchesMaxX{
@@ -369,7 +369,7 @@ class ContourBuilder: List<Tuple<List<ContourBuilder.ContourPath>, List<Point>>>
     /// No crossings gives Isolated. Crossings with the min side touched give Touching. Any other
     /// crossing gives Partial.
     /// </summary>
-    private static VertexKind SetStv(int count, bool touches){
+    private static VertexKind ToVertexKind(int count, bool touches){
       VertexKind rt = VertexKind.Partial;
 
       if(count == 0)
