@@ -44,15 +44,15 @@ class ContourBuilder: List<Tuple<List<ContourBuilder.ContourPath>, List<Point>>>
   }
 
   /// <summary>
-  /// isMain selects the first outline and its openings over the second. isDolg selects the
+  /// isMain selects the first outline and its openings over the second. isHorizontal selects the
   /// vertical-probe classes (vr1/vr2) over the horizontal-probe ones (vr3/vr4).
   /// </summary>
-  public List<Point> GetResizedPolygon(double h, double h1, double h2, double h3, double h4, bool isDolg, bool isMain){
+  public List<Point> GetResizedPolygon(double h, double h1, double h2, double h3, double h4, bool isHorizontal, bool isMain){
     List<Point> buf = this[0].Item2;
-    List<EdgeType> vpl = isDolg ? vr1 : vr3;
+    List<EdgeType> vpl = isHorizontal ? vr1 : vr3;
     if(!isMain){
       buf = this[1].Item2;
-      vpl = isDolg ? vr2 : vr4;
+      vpl = isHorizontal ? vr2 : vr4;
     }
     // Picks the outline (first or second) and the edge-class list (vertical or horizontal probe),
     // then shrinks the outline by the per-edge distances.
@@ -130,19 +130,19 @@ class ContourBuilder: List<Tuple<List<ContourBuilder.ContourPath>, List<Point>>>
         pl, true, false
       );
 
-      bool isXY = true;
+      bool isInside = true;
 
       foreach(LineSegment ls in lsv){
         if(Geo.CompareTwoPoints2D(ls.Point1, ap)){
           vc.Add(EdgeType.LeftEdge);
-          isXY = false;
+          isInside = false;
         } else if(Geo.CompareTwoPoints2D(ls.Point2, ap)) {
           vc.Add(EdgeType.RightEdge);
-          isXY = false;
+          isInside = false;
         }
       }
 
-      if(isXY)
+      if(isInside)
         vc.Add(EdgeType.Inside);
 
       List<LineSegment> lsd = Geo.CutLineByPolygon2D(
@@ -153,19 +153,19 @@ class ContourBuilder: List<Tuple<List<ContourBuilder.ContourPath>, List<Point>>>
         pl, true, false
       );
 
-      isXY = true;
+      isInside = true;
 
       foreach(LineSegment ls in lsd){
         if(Geo.CompareTwoPoints2D(ls.Point1, ap)){
           vd.Add(EdgeType.BottomEdge);
-          isXY = false;
+          isInside = false;
         } else if(Geo.CompareTwoPoints2D(ls.Point2, ap)) {
           vd.Add(EdgeType.TopEdge);
-          isXY = false;
+          isInside = false;
         }
       }
 
-      if(isXY)
+      if(isInside)
         vd.Add(EdgeType.Inside);
     }
   }
