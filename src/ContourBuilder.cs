@@ -387,7 +387,7 @@ class ContourBuilder: List<Tuple<List<ContourBuilder.ContourPath>, List<Point>>>
     Partial,
     Touching,
     Undefined,
-    Window = Isolated,  // SectionBuilder's names: an opening inside the outline,
+    Window = Isolated,  // as SectionBuilder names them: an opening inside the outline,
     Edge = Partial,     // one crossing the outline away from its min side,
     Corner = Touching,  // one crossing it on its min side,
     None = Unset

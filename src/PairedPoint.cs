@@ -32,8 +32,9 @@ class PairedPoint
     }
 
     //--------------------------------------------------------------------------------
-    // RebarLayoutBuilder's names: the points it takes from mLayer go to the minimum Z face and those
-    // from mStirrupLine to the maximum Z face (before the layer's Sign mirrors them).
+    // RebarLayoutBuilder reads the two lines under these names: the points it takes from mLayer go
+    // to the minimum Z face and those from mStirrupLine to the maximum Z face (before the layer's
+    // Sign mirrors them).
     public RebarLine mLayer { get { return Second; } }
     public RebarLine mStirrupLine { get { return First; } }
 

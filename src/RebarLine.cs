@@ -10,8 +10,9 @@ class RebarLine : LineSegment
     /// <summary>
     /// ConnectionSettings.EndDetail starts both flags at 0, so None is 0. WallRebarBuilder.ToEdgeFlag
     /// names the dialog codes 1, 2 and 3 Start, End and Both; SectionBuilder and RebarLayoutBuilder
-    /// call the same three values Hook, Lap and Closed. Order unknown: taken in declaration order,
-    /// so code 1 is Hook, 2 is Lap and 3 is Closed.
+    /// call the same three values Hook, Lap and Closed. Nothing in the code ties the two sets of
+    /// names together; they are matched in declaration order, so code 1 is Hook, 2 is Lap and 3 is
+    /// Closed.
     /// </summary>
     public enum EdgeFlag
     {
@@ -123,7 +124,7 @@ class RebarLine : LineSegment
     }
 
     //--------------------------------------------------------------------------------
-    // RebarLayoutBuilder's names
+    // The names RebarLayoutBuilder reads these members under
     public SegmentDetail mArgument { get { return Detail; } }
     public EdgeFlag mStartEdge { get { return StartFlag; } set { StartFlag = value; } }
     public EdgeFlag mEndEdge { get { return EndFlag; } set { EndFlag = value; } }

@@ -11,8 +11,8 @@ class SegmentDetail
 {
     /// <summary>
     /// Dialog codes 0 to 5 in order (WallRebarBuilder.ToPlacementType). RebarLayoutBuilder names the
-    /// five placements All, Top, Bottom, TopWithSides and BottomWithSides. Order unknown: taken in
-    /// that order for codes 1 to 5.
+    /// five placements All, Top, Bottom, TopWithSides and BottomWithSides. Nothing in the code ties
+    /// them to the codes; they are matched in that order to codes 1 to 5.
     /// </summary>
     public enum PlacementType
     {
@@ -102,9 +102,9 @@ class SegmentDetail
     /// diameter is looked up with it. The bar lies at the front offset below the top face and at the
     /// back offset above the bottom face (the offsets SectionBuilder sections the wall at), each
     /// with the extra offset of the stirrup settings. The far legs are raised by CoverThicknessD.
-    /// Orientation is true for the vertical layer (RebarLayoutBuilder's SN values) and false for
-    /// the horizontal ones (EW); order unknown. Hooks are bent at 90 degrees unless HookLength is
-    /// exactly 1 (135 degrees); order unknown.
+    /// Orientation is true for the vertical layer, taken to be the one RebarLayoutBuilder's SN
+    /// values are for, and false for the horizontal ones (EW). Hooks are bent at 90 degrees unless
+    /// HookLength is exactly 1, taken to mean 135 degrees.
     /// </summary>
     public void Calculate()
     {
@@ -121,7 +121,7 @@ class SegmentDetail
     }
 
     //--------------------------------------------------------------------------------
-    // RebarLayoutBuilder's names
+    // The names RebarLayoutBuilder reads these members under
     public int mLayerMode { get { return ShapeCode; } set { ShapeCode = value; } }
     public double mdiameter { get { return BarSize; } }
     public double mstirrupDiameter { get { return Diameter; } }
