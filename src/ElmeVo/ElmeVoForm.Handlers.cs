@@ -380,7 +380,7 @@ namespace ElmeVo
         {
             SetControlsEnabled(groupCPanel.Controls, groupCCombo.SelectedIndex != 0, groupCCombo, groupCCaption);
         }
-        private void UpdateHnCheckboxes(object sender, EventArgs e)
+        private void UpdateFirstEndEnabled(object sender, EventArgs e)
         {
             // Each field needs the ends group to be active. The main field is enabled for any mode
             // except 0, the alternate field for mode 1, and the default field for mode 0.
@@ -391,7 +391,7 @@ namespace ElmeVo
             firstEndDefaultBox.Enabled = firstEndModeCombo.SelectedIndex == 0 && endsModeCombo.SelectedIndex != 0;
             firstEndDefaultCheck.Enabled = firstEndModeCombo.SelectedIndex == 0 && endsModeCombo.SelectedIndex != 0;
         }
-        private void UpdateHjCheckboxes(object sender, EventArgs e)
+        private void UpdateSecondEndEnabled(object sender, EventArgs e)
         {
             secondEndBox.Enabled = secondEndModeCombo.SelectedIndex != 0 && endsModeCombo.SelectedIndex != 0;
             secondEndCheck.Enabled = secondEndModeCombo.SelectedIndex != 0 && endsModeCombo.SelectedIndex != 0;
@@ -400,19 +400,19 @@ namespace ElmeVo
             secondEndDefaultBox.Enabled = secondEndModeCombo.SelectedIndex == 0 && endsModeCombo.SelectedIndex != 0;
             secondEndDefaultCheck.Enabled = secondEndModeCombo.SelectedIndex == 0 && endsModeCombo.SelectedIndex != 0;
         }
-        private void UpdateHbGroup(object sender, EventArgs e)
+        private void UpdateEndsGroupEnabled(object sender, EventArgs e)
         {
             SetControlsEnabled(endsPanel.Controls, endsModeCombo.SelectedIndex != 0, endsModeCombo, endsCaption, endsHeader1, endsHeader2, endsHeader3);
             // The panel is switched first, then the per-end rules are applied again so they
             // override the blanket enable.
-            UpdateHnCheckboxes(sender, e);
-            UpdateHjCheckboxes(sender, e);
+            UpdateFirstEndEnabled(sender, e);
+            UpdateSecondEndEnabled(sender, e);
         }
-        private void UpdateOdGroupEnabled(object sender, EventArgs e)
+        private void UpdateFourthGroupEnabled(object sender, EventArgs e)
         {
             SetControlsEnabled(fourthGroupPanel.Controls, fourthGroupCombo.SelectedIndex == 0, fourthGroupCombo, fourthGroupCaption);
         }
-        private void UpdateAbpAbrEnabled(object sender, EventArgs e)
+        private void UpdateExtraValueEnabled(object sender, EventArgs e)
         {
             bool enabled;
             if (extraModeCombo.SelectedIndex != 0)
@@ -550,7 +550,7 @@ namespace ElmeVo
                 visibilityFourFixedCheck.Visible = false;
             }
         }
-        private void UpdateXcDependentEnabled(object sender, EventArgs e)
+        private void UpdateExtraTypeAndValueEnabled(object sender, EventArgs e)
         {
             bool enabled;
             if (extraModeCombo.SelectedIndex != 0)
