@@ -44,8 +44,7 @@ namespace ElmeVo
         /// </summary>
         private void ScaleControlWidths()
         {
-            bool show = needsWidthScaling;
-            if (show)
+            if (needsWidthScaling)
             {
                 // The flag is cleared before widening so that a second call cannot widen the same
                 // controls again.
