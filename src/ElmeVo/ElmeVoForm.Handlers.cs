@@ -53,10 +53,10 @@ namespace ElmeVo
                 // DPI, 6.25 rounds to 6. At 144 DPI, 7.5 rounds to 8, because Convert.ToInt32
                 // rounds halves to the even number.
                 Bitmap bitmap = new Bitmap(1, 1);
-                int DXC = Convert.ToInt32(5 * (bitmap.HorizontalResolution / 96));
+                int DXC = Convert.ToInt32(WidthPadding * (bitmap.HorizontalResolution / 96));
                 bitmap.Dispose();
                 // The padding never goes below 5 pixels, even on screens below 96 DPI.
-                if (DXC < 5) { DXC = 5; }
+                if (DXC < WidthPadding) { DXC = WidthPadding; }
                 layerCountCombo.Width += DXC;
                 layerOneModeCombo.Width += DXC;
                 layerTwoModeCombo.Width += DXC;
