@@ -163,7 +163,7 @@ namespace ElmeVo
                     string text2 = string.Empty;
                     // int.MinValue marks that no run has started yet, so the first value opens a
                     // run instead of being written.
-                    int tt = int.MinValue;
+                    int runValue = int.MinValue;
                     int count1 = 1;
                     // Equal values next to each other are merged into one run. For example, 200
                     // 200 200 150 is written as "3", the count separator, "200", the item
@@ -171,32 +171,32 @@ namespace ElmeVo
                     // a count.
                     foreach (var t in lis4)
                     {
-                        if (t == tt)
+                        if (t == runValue)
                         {
                             count1++;
                         }
                         else
                         {
-                            if (tt != int.MinValue)
+                            if (runValue != int.MinValue)
                             {
-                                if (count1 > 1) { text2 = text2 + count1.ToString() + StringResources.cvr(24397) + tt + StringResources.cvr(24387); }
-                                else { text2 = text2 + tt + StringResources.cvr(24387); }
-                                tt = t;
+                                if (count1 > 1) { text2 = text2 + count1.ToString() + StringResources.cvr(24397) + runValue + StringResources.cvr(24387); }
+                                else { text2 = text2 + runValue + StringResources.cvr(24387); }
+                                runValue = t;
                                 count1 = 1;
                             }
                             else
                             {
-                                tt = t;
+                                runValue = t;
                                 count1 = 1;
                             }
                         }
                     }
                     // The last run has no following value to close it, so it is written here after
                     // the loop.
-                    if (tt != int.MinValue)
+                    if (runValue != int.MinValue)
                     {
-                        if (count1 > 1) { text2 = text2 + count1.ToString() + StringResources.cvr(24397) + tt + StringResources.cvr(24387); }
-                        else { text2 = text2 + tt + StringResources.cvr(24387); }
+                        if (count1 > 1) { text2 = text2 + count1.ToString() + StringResources.cvr(24397) + runValue + StringResources.cvr(24387); }
+                        else { text2 = text2 + runValue + StringResources.cvr(24387); }
                     }
                     textBox.Text = text2;
                 }
