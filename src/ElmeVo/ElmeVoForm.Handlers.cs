@@ -150,15 +150,14 @@ namespace ElmeVo
                 // Empty text is left as it is, and nothing is parsed.
                 if (textBox.Text != string.Empty)
                 {
-                    string text3 = textBox.Text;
                     List<double> lis3 = new List<double>();
-                    Input.ParseFloatList(text3, ref lis3);
+                    Input.ParseFloatList(textBox.Text, ref lis3);
                     List<int> lis4 = new List<int>();
                     foreach (double d in lis3)
                     {
                         // Math.Round rounds halves to the even number by default, so 2.5 becomes 2
                         // and 3.5 becomes 4.
-                        double d2 = Math.Round(d, 0); lis4.Add(Convert.ToInt32(d2));
+                        lis4.Add(Convert.ToInt32(Math.Round(d, 0)));
                     }
                     string text2 = string.Empty;
                     // int.MinValue marks that no run has started yet, so the first value opens a
