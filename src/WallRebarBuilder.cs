@@ -113,7 +113,7 @@ internal class WallRebarBuilder
     public WallRebarBuilder(PluginBase plugin, ElmeVo.PluginData data)
     {
         this.plugin = plugin;
-        IsDefaultPlugin = ((object)this.plugin).GetType() == typeof(ElmeVo.CSRebarsInWallSimpleNetM057Plugin);
+        IsDefaultPlugin = this.plugin.GetType() == typeof(ElmeVo.CSRebarsInWallSimpleNetM057Plugin);
 
         ConvertRebars = true;
         ConvertStirrups = true;
@@ -121,7 +121,7 @@ internal class WallRebarBuilder
         string d = string.Empty;
         // The advanced option is read as text. Only a case-insensitive "TRUE" turns UseMetricUnits
         // on.
-        bool flag = TeklaStructuresSettings.GetAdvancedOption("XS_RECTANGULAR_BEAMS_AS_PROFILES", ref d);
+        TeklaStructuresSettings.GetAdvancedOption("XS_RECTANGULAR_BEAMS_AS_PROFILES", ref d);
         UseMetricUnits = (d.ToUpper() == "TRUE");
         ReadHorizontalSettings(data);
         ReadVerticalSettings(data);
@@ -1335,7 +1335,7 @@ internal class WallRebarBuilder
         }
         // Only this plugin type reads three points. The simple plugin variant leaves all three
         // null, as the constructor set them.
-        if (typeof(ElmeVo.ElmeVoPlugin) == ((object)plugin).GetType())
+        if (typeof(ElmeVo.ElmeVoPlugin) == plugin.GetType())
         {
             this.FirstPoint = inputs[1].GetInput() as Tekla.Structures.Geometry3d.Point;
             this.SecondPoint = inputs[2].GetInput() as Tekla.Structures.Geometry3d.Point;
@@ -1390,9 +1390,9 @@ internal class WallRebarBuilder
         }
         if (Compare.LE(diameter, 20.0))
         {
-            return Math.Ceiling((double) (2.5 * diameter));
+            return Math.Ceiling(2.5 * diameter);
         }
-        return Math.Ceiling((double) (3.5 * diameter));
+        return Math.Ceiling(3.5 * diameter);
     }
 
     /// <summary>
@@ -1411,7 +1411,7 @@ internal class WallRebarBuilder
             double num = 0.0;
             double num2 = 0.0;
             double.TryParse(str4, NumberStyles.Float, CultureInfo.InvariantCulture, out num);
-            bool flag = double.TryParse(str5, NumberStyles.Float, CultureInfo.InvariantCulture, out num2);
+            double.TryParse(str5, NumberStyles.Float, CultureInfo.InvariantCulture, out num2);
             if (Compare.NZ(num2))
             {
                 double num3 = num / num2;
