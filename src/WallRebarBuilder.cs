@@ -1891,7 +1891,7 @@ internal class WallRebarBuilder
     private bool IsUsableRebarItem(RebarItem item)
     {
         bool flag = false;
-        if (item.Usage == "main")
+        if (item.Usage == MainUsage)
         {
             if ((item.Grade == this.GradeHorizontal) || (item.Grade == this.GradeVertical))
             {
