@@ -132,9 +132,9 @@ class InterpolationTable{
   }
 
   public class GridValue{
-    private double bolbar;
-    private double toprbar;
-    private double btprbar;
+    private double primaryValue;
+    private double secondaryValue;
+    private double tertiaryValue;
 
     public GridValue(double bol, double top, double btp){
       PrimaryValue = bol;
@@ -143,16 +143,16 @@ class InterpolationTable{
     }
 
     public double PrimaryValue{
-      get {return bolbar;}
-      protected set {bolbar = value;}
+      get {return primaryValue;}
+      protected set {primaryValue = value;}
     }
     public double SecondaryValue{
-      get {return toprbar;}
-      protected set {toprbar = value;}
+      get {return secondaryValue;}
+      protected set {secondaryValue = value;}
     }
     public double TertiaryValue{
-      get {return btprbar;}
-      protected set {btprbar = value;}
+      get {return tertiaryValue;}
+      protected set {tertiaryValue = value;}
     }
   }
 
