@@ -421,7 +421,7 @@ internal class RebarSpacing
 
 	/// <summary>
 	/// Values are rounded to whole numbers and kept only if they are in the fixed set checked by
-	/// IsDouble; for example 15.6 rounds to 16 and is kept, while 15.4 rounds to 15 and is dropped.
+	/// IsStandardBarSize; for example 15.6 rounds to 16 and is kept, while 15.4 rounds to 15 and is dropped.
 	/// </summary>
 	private static List<double> ParseDoubleList(string _String)
 	{
@@ -431,7 +431,7 @@ internal class RebarSpacing
 		foreach (double item in _List_String)
 		{
 			double val = Math.Round(item, 0);
-			if (IsDouble(val))
+			if (IsStandardBarSize(val))
 			{
 				list.Add(Convert.ToInt32(val));
 			}
@@ -457,7 +457,7 @@ internal class RebarSpacing
 		return list;
 	}
 
-	private static bool IsDouble(double _Value)
+	private static bool IsStandardBarSize(double _Value)
 	{
 		bool result = false;
 		return result | Compare.EQ(_Value, 6.0) | Compare.EQ(_Value, 8.0) | Compare.EQ(_Value, 10.0) | Compare.EQ(_Value, 12.0) | Compare.EQ(_Value, 14.0) | Compare.EQ(_Value, 16.0) | Compare.EQ(_Value, 20.0) | Compare.EQ(_Value, 25.0) | Compare.EQ(_Value, 32.0) | Compare.EQ(_Value, 40.0);
