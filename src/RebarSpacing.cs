@@ -81,7 +81,7 @@ internal class RebarSpacing
 			_RebarSpacingType = Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_EXACT_NUMBER;
 			_Spacing_Middle.Clear();
 			// In exact-number mode the single middle entry is a bar count, not a distance.
-			_Spacing_Middle.Add(Convert.ToDouble(_SpacingValue));
+			_Spacing_Middle.Add(_SpacingValue);
 			break;
 		case 1:
 			_RebarSpacingType = Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_TARGET_SPACE;
@@ -433,7 +433,7 @@ internal class RebarSpacing
 			double val = Math.Round(item, 0);
 			if (IsStandardBarSize(val))
 			{
-				list.Add(Convert.ToInt32(val));
+				list.Add(val);
 			}
 		}
 		return list;
