@@ -44,44 +44,44 @@ internal class RebarSpacing
 
 	private List<double> _Spacing_Side = new List<double>();
 
-	public RebarSpacing(string _Middle_X, string _Middle_Y, string _Middle_Z, string _Up, string _Side, string _Down, string spac, int _SpacingValue, double _SpacingEqual, string _SpacingStep, string _SpacingVariable, int _SetGeometryMode)
+	public RebarSpacing(string _TopShapeText, string _RestShapeText, string _BottomShapeText, string _TopSizeText, string _RestSizeText, string _BottomSizeText, string _TopSpacingText, int _BarCount, double _SpacingEqual, string _RestSpacingText, string _BottomSpacingText, int _SpacingMethod)
 	{
 		List<double> list = new List<double>();
-		Input.ParseFloatList(spac.Replace(',', '.'), ref list);
+		Input.ParseFloatList(_TopSpacingText.Replace(',', '.'), ref list);
 		_Spacing_Side = list;
 		// A leading 0.0 is inserted so a list typed with one value becomes two entries; Validate
 		// treats a list of exactly one entry as empty and clears it.
 		_Spacing_Side.Insert(0, 0.0);
 		list = new List<double>();
-		Input.ParseFloatList(_SpacingStep.Replace(',', '.'), ref list);
+		Input.ParseFloatList(_RestSpacingText.Replace(',', '.'), ref list);
 		_Spacing_Middle = list;
 		list = new List<double>();
-		Input.ParseFloatList(_SpacingVariable.Replace(',', '.'), ref list);
+		Input.ParseFloatList(_BottomSpacingText.Replace(',', '.'), ref list);
 		_Spacing_Down = list;
 		// The trailing spacings are reversed before the 0.0 is put at the front, so "50 100"
 		// becomes 0, 100, 50.
 		_Spacing_Down.Reverse();
 		_Spacing_Down.Insert(0, 0.0);
-		// The parsed lists are stored crosswise: _Middle_X feeds _MiddleZ and _Middle_Z feeds
-		// _MiddleX, so NextFirstBarSize reads the X input and NextThirdBarSize the Z input.
-		_MiddleZ = ParseIntList(_Middle_X);
-		_MiddleY = ParseIntList(_Middle_Y);
-		_MiddleX = ParseIntList(_Middle_Z);
+		// The parsed lists are stored crosswise: _TopShapeText feeds _MiddleZ and _BottomShapeText feeds
+		// _MiddleX, so NextFirstBarSize reads the top input and NextThirdBarSize the bottom input.
+		_MiddleZ = ParseIntList(_TopShapeText);
+		_MiddleY = ParseIntList(_RestShapeText);
+		_MiddleX = ParseIntList(_BottomShapeText);
 		_MiddleMultiZ = (_MiddleMultiY = (_MiddleMultiX = 0));
-		_L_Up = ParseDoubleList(_Up);
-		_L_Side = ParseDoubleList(_Side);
-		_L_Down = ParseDoubleList(_Down);
+		_L_Up = ParseDoubleList(_TopSizeText);
+		_L_Side = ParseDoubleList(_RestSizeText);
+		_L_Down = ParseDoubleList(_BottomSizeText);
 		_CornerZ = (_CornerY = (_CornerX = 0));
 		_SetRebarMaximum();
-		// Modes 0 to 5 replace whatever was parsed into _SpacingStep with a single value; only
+		// Modes 0 to 5 replace whatever was parsed into _RestSpacingText with a single value; only
 		// other modes keep the typed step list as exact spacings.
-		switch (_SetGeometryMode)
+		switch (_SpacingMethod)
 		{
 		case 0:
 			_RebarSpacingType = Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_EXACT_NUMBER;
 			_Spacing_Middle.Clear();
 			// In exact-number mode the single middle entry is a bar count, not a distance.
-			_Spacing_Middle.Add(_SpacingValue);
+			_Spacing_Middle.Add(_BarCount);
 			break;
 		case 1:
 			_RebarSpacingType = Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum.SPACING_TYPE_TARGET_SPACE;
