@@ -51,7 +51,7 @@ internal class WallRebarBuilder
     private int aboveEndOption;
     private int belowStartOption;
     private int belowEndOption;
-    private int optionEight;
+    private int bendOption;
     private int optionNine;
     private double? coverThicknessA;
     private double? coverThicknessB;
@@ -293,15 +293,15 @@ internal class WallRebarBuilder
         }
     }
 
-    public int OptionEight
+    public int BendOption
     {
         get
         {
-            return this.optionEight;
+            return this.bendOption;
         }
         private set
         {
-            this.optionEight = value;
+            this.bendOption = value;
         }
     }
 
@@ -1535,7 +1535,7 @@ internal class WallRebarBuilder
         this.AboveEndOption = data.CB3AboveEnd;
         this.BelowStartOption = data.CB4BelowStart;
         this.BelowEndOption = data.CB5BelowEnd;
-        this.OptionEight = data.CB8;
+        this.BendOption = data.CB8;
         this.OptionNine = data.CB9;
         this.OptionTen = data.CB10;
         this.aboveDistanceSecond = new double?(data.CB2AboveDistance2);
@@ -1858,7 +1858,7 @@ internal class WallRebarBuilder
         }
         this.DefaultOffsetValue = GetDoubleOrDefault(DefaultOffsetValue, 25.0);
         this.defaultOffsetType = this.GetIntOrDefault(this.defaultOffsetType, 0);
-        this.OptionEight = this.GetIntOrDefault(this.OptionEight, 0);
+        this.BendOption = this.GetIntOrDefault(this.BendOption, 0);
         this.OptionNine = this.GetIntOrDefault(this.OptionNine, 0);
         this.OptionTen = this.GetIntOrDefault(this.OptionTen, 0);
         this.frontOffset = this.NullIfDefault(this.frontOffset);
@@ -1910,7 +1910,7 @@ internal class WallRebarBuilder
     public StirrupTable mRebarDimensions { get { return this.StirrupTables; } }
     public RebarItem GetRebarItem(double diameter, string grade) { return this.FindRebarItem(diameter, grade); }
     public bool mIsEurope { get { return this.UseMetricUnits; } }
-    public int mBendOption { get { return this.OptionEight; } }
+    public int mBendOption { get { return this.BendOption; } }
     public int mGap { get { return this.OptionNine; } }
 
     // RebarLayoutBuilder's values that no setting holds, written from their use there: the X shift of
