@@ -22,17 +22,17 @@ internal class RebarSpacing
 
 	private int _CornerZ;
 
-	private int _MiddleMultiX;
+	private int _BottomShapeIndex;
 
-	private int _MiddleMultiY;
+	private int _RestShapeIndex;
 
-	private int _MiddleMultiZ;
+	private int _TopShapeIndex;
 
-	private List<int> _MiddleX = new List<int>();
+	private List<int> _BottomShapes = new List<int>();
 
-	private List<int> _MiddleY = new List<int>();
+	private List<int> _RestShapes = new List<int>();
 
-	private List<int> _MiddleZ = new List<int>();
+	private List<int> _TopShapes = new List<int>();
 
 	private Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum _RebarSpacingType;
 
@@ -62,12 +62,12 @@ internal class RebarSpacing
 		// becomes 0, 100, 50.
 		_Spacing_Down.Reverse();
 		_Spacing_Down.Insert(0, 0.0);
-		// The parsed lists are stored crosswise: _TopShapeText feeds _MiddleZ and _BottomShapeText feeds
-		// _MiddleX, so NextFirstBarSize reads the top input and NextThirdBarSize the bottom input.
-		_MiddleZ = ParseIntList(_TopShapeText);
-		_MiddleY = ParseIntList(_RestShapeText);
-		_MiddleX = ParseIntList(_BottomShapeText);
-		_MiddleMultiZ = (_MiddleMultiY = (_MiddleMultiX = 0));
+		// _TopShapeText feeds _TopShapes and _BottomShapeText feeds _BottomShapes, so NextFirstBarSize
+		// reads the top input and NextThirdBarSize the bottom input.
+		_TopShapes = ParseIntList(_TopShapeText);
+		_RestShapes = ParseIntList(_RestShapeText);
+		_BottomShapes = ParseIntList(_BottomShapeText);
+		_TopShapeIndex = (_RestShapeIndex = (_BottomShapeIndex = 0));
 		_L_Up = ParseDoubleList(_TopSizeText);
 		_L_Side = ParseDoubleList(_RestSizeText);
 		_L_Down = ParseDoubleList(_BottomSizeText);
@@ -120,9 +120,9 @@ internal class RebarSpacing
 	/// </summary>
 	public RebarSpacing(RebarSpacing _RSD)
 	{
-		_MiddleZ = new List<int>(_RSD._MiddleZ);
-		_MiddleY = new List<int>(_RSD._MiddleY);
-		_MiddleX = new List<int>(_RSD._MiddleX);
+		_TopShapes = new List<int>(_RSD._TopShapes);
+		_RestShapes = new List<int>(_RSD._RestShapes);
+		_BottomShapes = new List<int>(_RSD._BottomShapes);
 		_L_Up = new List<double>(_RSD._L_Up);
 		_L_Side = new List<double>(_RSD._L_Side);
 		_L_Down = new List<double>(_RSD._L_Down);
@@ -131,7 +131,7 @@ internal class RebarSpacing
 		_Spacing_Down = new List<double>(_RSD._Spacing_Down);
 		_RebarSpacingType = _RSD._RebarSpacingType;
 		_SetRebarMaximum();
-		_MiddleMultiZ = (_MiddleMultiY = (_MiddleMultiX = 0));
+		_TopShapeIndex = (_RestShapeIndex = (_BottomShapeIndex = 0));
 		_CornerZ = (_CornerY = (_CornerX = 0));
 	}
 
@@ -261,10 +261,10 @@ internal class RebarSpacing
 	{
 		get
 		{
-			if (_MiddleMultiX < _MiddleX.Count)
+			if (_BottomShapeIndex < _BottomShapes.Count)
 			{
-				int result = _MiddleX[_MiddleMultiX];
-				_MiddleMultiX++;
+				int result = _BottomShapes[_BottomShapeIndex];
+				_BottomShapeIndex++;
 				return result;
 			}
 			return DefaultBarSize;
@@ -275,25 +275,25 @@ internal class RebarSpacing
 	{
 		get
 		{
-			// Same pattern as DefaultSpacing: an empty _MiddleY gets 1 added, and once used up the
+			// Same pattern as DefaultSpacing: an empty _RestShapes gets 1 added, and once used up the
 			// last entry repeats.
 			int result = 1;
-			if (_MiddleMultiY >= _MiddleY.Count)
+			if (_RestShapeIndex >= _RestShapes.Count)
 			{
-				if (_MiddleY.Count == 0)
+				if (_RestShapes.Count == 0)
 				{
-					_MiddleY.Add(1);
+					_RestShapes.Add(1);
 					result = 1;
 				}
 				else
 				{
-					result = _MiddleY[_MiddleY.Count - 1];
+					result = _RestShapes[_RestShapes.Count - 1];
 				}
 			}
 			else
 			{
-				result = _MiddleY[_MiddleMultiY];
-				_MiddleMultiY++;
+				result = _RestShapes[_RestShapeIndex];
+				_RestShapeIndex++;
 			}
 			return result;
 		}
@@ -303,10 +303,10 @@ internal class RebarSpacing
 	{
 		get
 		{
-			if (_MiddleMultiZ < _MiddleZ.Count)
+			if (_TopShapeIndex < _TopShapes.Count)
 			{
-				int result = _MiddleZ[_MiddleMultiZ];
-				_MiddleMultiZ++;
+				int result = _TopShapes[_TopShapeIndex];
+				_TopShapeIndex++;
 				return result;
 			}
 			return DefaultBarSize;
@@ -328,19 +328,19 @@ internal class RebarSpacing
 		{
 			_Spacing_Down.Clear();
 		}
-		if (_MiddleX.Count == 0 && _MiddleY.Count == 0 && _MiddleZ.Count == 0)
+		if (_BottomShapes.Count == 0 && _RestShapes.Count == 0 && _TopShapes.Count == 0)
 		{
-			_MiddleY.Add(1);
+			_RestShapes.Add(1);
 		}
-		else if (_MiddleY.Count == 0 && _MiddleZ.Count == 0)
+		else if (_RestShapes.Count == 0 && _TopShapes.Count == 0)
 		{
 			// Only the third list has values, so its first entry becomes the default bar size.
-			_MiddleY.Add(_MiddleX[0]);
+			_RestShapes.Add(_BottomShapes[0]);
 		}
-		else if (_MiddleY.Count == 0 && _MiddleX.Count == 0)
+		else if (_RestShapes.Count == 0 && _BottomShapes.Count == 0)
 		{
 			// Only the first list has values, so its last entry becomes the default bar size.
-			_MiddleY.Add(_MiddleZ[_MiddleZ.Count - 1]);
+			_RestShapes.Add(_TopShapes[_TopShapes.Count - 1]);
 		}
 		if (_L_Down.Count == 0 && _L_Side.Count == 0 && _L_Up.Count == 0)
 		{
@@ -372,9 +372,9 @@ internal class RebarSpacing
 				_Spacing_Middle.Add(100.0);
 			}
 		}
-		_MiddleMultiZ = 0;
-		_MiddleMultiY = 0;
-		_MiddleMultiX = 0;
+		_TopShapeIndex = 0;
+		_RestShapeIndex = 0;
+		_BottomShapeIndex = 0;
 		_CornerZ = 0;
 		_CornerY = 0;
 		_CornerX = 0;
@@ -390,7 +390,7 @@ internal class RebarSpacing
 
 	public int ThirdBarCount()
 	{
-		return _MiddleX.Count;
+		return _BottomShapes.Count;
 	}
 
 	public int LastLeftIndex()
@@ -400,7 +400,7 @@ internal class RebarSpacing
 
 	public int LastFirstBarIndex()
 	{
-		return _MiddleZ.Count - 1;
+		return _TopShapes.Count - 1;
 	}
 
 	/// <summary>
