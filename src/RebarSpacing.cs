@@ -10,17 +10,17 @@ using TSM = Tekla.Structures.Model;
 
 internal class RebarSpacing
 {
-	private List<double> _L_Down = new List<double>();
+	private List<double> _BottomSizes = new List<double>();
 
-	private List<double> _L_Side = new List<double>();
+	private List<double> _RestSizes = new List<double>();
 
-	private List<double> _L_Up = new List<double>();
+	private List<double> _TopSizes = new List<double>();
 
-	private int _CornerX;
+	private int _BottomSizeIndex;
 
-	private int _CornerY;
+	private int _RestSizeIndex;
 
-	private int _CornerZ;
+	private int _TopSizeIndex;
 
 	private int _BottomShapeIndex;
 
@@ -68,10 +68,10 @@ internal class RebarSpacing
 		_RestShapes = ParseIntList(_RestShapeText);
 		_BottomShapes = ParseIntList(_BottomShapeText);
 		_TopShapeIndex = (_RestShapeIndex = (_BottomShapeIndex = 0));
-		_L_Up = ParseDoubleList(_TopSizeText);
-		_L_Side = ParseDoubleList(_RestSizeText);
-		_L_Down = ParseDoubleList(_BottomSizeText);
-		_CornerZ = (_CornerY = (_CornerX = 0));
+		_TopSizes = ParseDoubleList(_TopSizeText);
+		_RestSizes = ParseDoubleList(_RestSizeText);
+		_BottomSizes = ParseDoubleList(_BottomSizeText);
+		_TopSizeIndex = (_RestSizeIndex = (_BottomSizeIndex = 0));
 		_SetRebarMaximum();
 		// Modes 0 to 5 replace whatever was parsed into _RestSpacingText with a single value; only
 		// other modes keep the typed step list as exact spacings.
@@ -123,30 +123,30 @@ internal class RebarSpacing
 		_TopShapes = new List<int>(_RSD._TopShapes);
 		_RestShapes = new List<int>(_RSD._RestShapes);
 		_BottomShapes = new List<int>(_RSD._BottomShapes);
-		_L_Up = new List<double>(_RSD._L_Up);
-		_L_Side = new List<double>(_RSD._L_Side);
-		_L_Down = new List<double>(_RSD._L_Down);
+		_TopSizes = new List<double>(_RSD._TopSizes);
+		_RestSizes = new List<double>(_RSD._RestSizes);
+		_BottomSizes = new List<double>(_RSD._BottomSizes);
 		_Spacing_Side = new List<double>(_RSD._Spacing_Side);
 		_Spacing_Middle = new List<double>(_RSD._Spacing_Middle);
 		_Spacing_Down = new List<double>(_RSD._Spacing_Down);
 		_RebarSpacingType = _RSD._RebarSpacingType;
 		_SetRebarMaximum();
 		_TopShapeIndex = (_RestShapeIndex = (_BottomShapeIndex = 0));
-		_CornerZ = (_CornerY = (_CornerX = 0));
+		_TopSizeIndex = (_RestSizeIndex = (_BottomSizeIndex = 0));
 	}
 
 	/// <summary>
-	/// Each read advances a cursor, so reading this property changes the next result; once _L_Down
+	/// Each read advances a cursor, so reading this property changes the next result; once _BottomSizes
 	/// is used up it falls back to DefaultSpacing, which may itself advance.
 	/// </summary>
 	public double NextRightSpacing
 	{
 		get
 		{
-			if (_CornerX < _L_Down.Count)
+			if (_BottomSizeIndex < _BottomSizes.Count)
 			{
-				double result = _L_Down[_CornerX];
-				_CornerX++;
+				double result = _BottomSizes[_BottomSizeIndex];
+				_BottomSizeIndex++;
 				return result;
 			}
 			return DefaultSpacing;
@@ -157,27 +157,27 @@ internal class RebarSpacing
 	{
 		get
 		{
-			// With no side values this adds 8.0 to _L_Side, so later reads and MaxSpacing see that
+			// With no side values this adds 8.0 to _RestSizes, so later reads and MaxSpacing see that
 			// entry.
 			double result = 8.0;
-			if (_CornerY >= _L_Side.Count)
+			if (_RestSizeIndex >= _RestSizes.Count)
 			{
-				if (_L_Side.Count == 0)
+				if (_RestSizes.Count == 0)
 				{
-					_L_Side.Add(8.0);
+					_RestSizes.Add(8.0);
 					result = 8.0;
 				}
 				else
 				{
 					// After the side list is used up, its last value repeats forever instead of
 					// the cursor moving past the end.
-					result = _L_Side[_L_Side.Count - 1];
+					result = _RestSizes[_RestSizes.Count - 1];
 				}
 			}
 			else
 			{
-				result = _L_Side[_CornerY];
-				_CornerY++;
+				result = _RestSizes[_RestSizeIndex];
+				_RestSizeIndex++;
 			}
 			return result;
 		}
@@ -187,10 +187,10 @@ internal class RebarSpacing
 	{
 		get
 		{
-			if (_CornerZ < _L_Up.Count)
+			if (_TopSizeIndex < _TopSizes.Count)
 			{
-				double result = _L_Up[_CornerZ];
-				_CornerZ++;
+				double result = _TopSizes[_TopSizeIndex];
+				_TopSizeIndex++;
 				return result;
 			}
 			return DefaultSpacing;
@@ -342,17 +342,17 @@ internal class RebarSpacing
 			// Only the first list has values, so its last entry becomes the default bar size.
 			_RestShapes.Add(_TopShapes[_TopShapes.Count - 1]);
 		}
-		if (_L_Down.Count == 0 && _L_Side.Count == 0 && _L_Up.Count == 0)
+		if (_BottomSizes.Count == 0 && _RestSizes.Count == 0 && _TopSizes.Count == 0)
 		{
-			_L_Side.Add(8.0);
+			_RestSizes.Add(8.0);
 		}
-		else if (_L_Side.Count == 0 && _L_Up.Count == 0)
+		else if (_RestSizes.Count == 0 && _TopSizes.Count == 0)
 		{
-			_L_Side.Add(_L_Down[0]);
+			_RestSizes.Add(_BottomSizes[0]);
 		}
-		else if (_L_Side.Count == 0 && _L_Down.Count == 0)
+		else if (_RestSizes.Count == 0 && _BottomSizes.Count == 0)
 		{
-			_L_Side.Add(_L_Up[_L_Up.Count - 1]);
+			_RestSizes.Add(_TopSizes[_TopSizes.Count - 1]);
 		}
 		// An undefined plugin field shows up as the plugin default value, so it is dropped rather
 		// than used as a spacing.
@@ -375,9 +375,9 @@ internal class RebarSpacing
 		_TopShapeIndex = 0;
 		_RestShapeIndex = 0;
 		_BottomShapeIndex = 0;
-		_CornerZ = 0;
-		_CornerY = 0;
-		_CornerX = 0;
+		_TopSizeIndex = 0;
+		_RestSizeIndex = 0;
+		_BottomSizeIndex = 0;
 		// Recomputed last because the steps above may have added entries to the value lists.
 		_SetRebarMaximum();
 		return result;
@@ -385,7 +385,7 @@ internal class RebarSpacing
 
 	public int RightSpacingCount()
 	{
-		return _L_Down.Count;
+		return _BottomSizes.Count;
 	}
 
 	public int ThirdBarCount()
@@ -395,7 +395,7 @@ internal class RebarSpacing
 
 	public int LastLeftIndex()
 	{
-		return _L_Up.Count - 1;
+		return _TopSizes.Count - 1;
 	}
 
 	public int LastFirstBarIndex()
@@ -409,13 +409,13 @@ internal class RebarSpacing
 	/// </summary>
 	public double LastSpacing()
 	{
-		double result = ((_L_Down.Count <= 0) ? ((_L_Side.Count <= 0) ? ((_L_Up.Count <= 0) ? 0.0 : _L_Up[_L_Up.Count - 1]) : _L_Side[_L_Side.Count - 1]) : _L_Down[_L_Down.Count - 1]);
+		double result = ((_BottomSizes.Count <= 0) ? ((_RestSizes.Count <= 0) ? ((_TopSizes.Count <= 0) ? 0.0 : _TopSizes[_TopSizes.Count - 1]) : _RestSizes[_RestSizes.Count - 1]) : _BottomSizes[_BottomSizes.Count - 1]);
 		return result;
 	}
 
 	public double FirstSpacing()
 	{
-		double result = ((_L_Up.Count <= 0) ? ((_L_Side.Count <= 0) ? ((_L_Down.Count <= 0) ? 0.0 : _L_Down[0]) : _L_Side[0]) : _L_Up[0]);
+		double result = ((_TopSizes.Count <= 0) ? ((_RestSizes.Count <= 0) ? ((_BottomSizes.Count <= 0) ? 0.0 : _BottomSizes[0]) : _RestSizes[0]) : _TopSizes[0]);
 		return result;
 	}
 
@@ -466,27 +466,27 @@ internal class RebarSpacing
 	private void _SetRebarMaximum()
 	{
 		_RebarMaxLenght = 0.0;
-		// 8.0 is the starting floor only when _L_Up is empty; otherwise the maximum starts at 0.0
+		// 8.0 is the starting floor only when _TopSizes is empty; otherwise the maximum starts at 0.0
 		// and is the largest value in the three lists.
-		if (_L_Up.Count == 0)
+		if (_TopSizes.Count == 0)
 		{
 			_RebarMaxLenght = 8.0;
 		}
-		foreach (double item in _L_Up)
+		foreach (double item in _TopSizes)
 		{
 			if (Compare.GT(item, _RebarMaxLenght))
 			{
 				_RebarMaxLenght = item;
 			}
 		}
-		foreach (double item2 in _L_Side)
+		foreach (double item2 in _RestSizes)
 		{
 			if (Compare.GT(item2, _RebarMaxLenght))
 			{
 				_RebarMaxLenght = item2;
 			}
 		}
-		foreach (double item3 in _L_Down)
+		foreach (double item3 in _BottomSizes)
 		{
 			if (Compare.GT(item3, _RebarMaxLenght))
 			{

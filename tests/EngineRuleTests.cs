@@ -29,7 +29,7 @@ public class EngineRuleTests
     }
 
     // RebarSpacing.Validate: the rest rows' bar type when the dialog leaves it empty. The last two
-    // cases fail on the old slip that tested the bottom diameters (_L_Down) instead of _BottomShapes.
+    // cases fail on the old slip that tested the bottom diameters (_BottomSizes) instead of _BottomShapes.
     [Theory]
     [InlineData("", "", "", "", 1)]
     [InlineData("", "4", "", "", 4)]
