@@ -1993,8 +1993,8 @@ internal class WallRebarBuilder
             }
         }
 
-        // RebarLayoutBuilder's names. Order unknown for the three tables: A is the 1.5-diameter
-        // horizontal dimension, B the start hook length and C the end hook length.
+        // RebarLayoutBuilder's names: A is the 1.5-diameter horizontal dimension, B the start hook
+        // length and C the end hook length.
         public Dictionary<double, double> mBendRadius { get { return this.BendingRadii; } }
         public double? mHorizontalDistance { get { return this.StirrupDiameter; } }
         public Dictionary<double, double> mHorizontalDimension15D { get { return this.StirrupsA; } }
@@ -2087,8 +2087,8 @@ internal class WallRebarBuilder
         Standard,
         Horizontal,
         Vertical,
-        // SectionBuilder's names. Order unknown: Inner is taken as Horizontal (1) and Outer as
-        // Vertical (2), in the order SectionBuilder.MergeLines tests them.
+        // SectionBuilder's names: Inner is Horizontal (1) and Outer is Vertical (2), in the order
+        // SectionBuilder.MergeLines tests them.
         Inner = Horizontal,
         Outer = Vertical
     }
