@@ -119,9 +119,9 @@ namespace ElmeVo
 
         private void ResetTabs( object sender, EventArgs e )
         {
-            // Runs only while isEnabled is true and then clears it, so the tab cycling below
+            // Runs only while needsTabReset is true and then clears it, so the tab cycling below
             // happens once.
-            if ( !isEnabled )
+            if ( !needsTabReset )
                 return;
 
             // rearrange tabs
@@ -132,7 +132,7 @@ namespace ElmeVo
             mainTabControl.SelectedIndex = 1;
             mainTabControl.SelectedIndex = 0;
 
-            isEnabled = false;
+            needsTabReset = false;
         }
 
         private void SetEnabledExcept( Control.ControlCollection controls, bool enabled, params Control[] exceptions )

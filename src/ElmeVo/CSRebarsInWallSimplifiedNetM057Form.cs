@@ -208,7 +208,7 @@ namespace ElmeVo
             return flag;
         }
 
-        private bool isEnabled = true;
+        private bool needsTabReset = true;
 
         private System.Windows.Forms.TableLayoutPanel mainLayoutPanel;
         private Tekla.Structures.Dialog.UIControls.SaveLoad saveLoadControl;
