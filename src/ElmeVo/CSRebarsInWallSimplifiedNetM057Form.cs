@@ -194,18 +194,18 @@ namespace ElmeVo
         /// </summary>
         private bool containsControlName(System.Windows.Forms.Control control, List<System.Windows.Forms.Control> controls)
         {
-            bool flag = false;
-            foreach (System.Windows.Forms.Control item_of_grid in controls)
+            bool found = false;
+            foreach (System.Windows.Forms.Control item in controls)
             {
-                if (item_of_grid.Name == control.Name)
+                if (item.Name == control.Name)
                 {
-                    flag = true;
+                    found = true;
                     // Stops at the first match, since one match is enough for the answer.
                     break;
                 }
             }
 
-            return flag;
+            return found;
         }
 
         private bool needsTabReset = true;
