@@ -168,11 +168,11 @@ namespace ElmeVo
             bool enabled = imageListComboBox1.SelectedIndex == 0;
             // True only when imageListComboBox1 is at index 0 and comboBox3 is at index 1 or 2.
             // UpdateAllEnabled computes the same rule.
-            bool backConditionInner = !enabled
+            bool fileRowEnabled = !enabled
                 ? false : ( comboBox3.SelectedIndex == 1 ) ? true : ( comboBox3.SelectedIndex == 2 );
 
-            actionButton.Enabled = backConditionInner;
-            checkBox165.Enabled = backConditionInner;
+            actionButton.Enabled = fileRowEnabled;
+            checkBox165.Enabled = fileRowEnabled;
         }
 
         private void UpdateSetOneVisibility( object sender, EventArgs e )
@@ -243,15 +243,15 @@ namespace ElmeVo
         private void UpdateAllEnabled( object sender, EventArgs e )
         {
             bool enabled = imageListComboBox1.SelectedIndex == 0;
-            bool backConditionInner = !enabled
+            bool fileRowEnabled = !enabled
                 ? false : ( comboBox3.SelectedIndex == 1 ) ? true : ( comboBox3.SelectedIndex == 2 );
 
             // comboBox3 and checkBox90 follow the outer combo alone. The action button and
             // checkBox165 also need comboBox3 at index 1 or 2.
             comboBox3.Enabled = imageListComboBox1.SelectedIndex == 0;
             checkBox90.Enabled = imageListComboBox1.SelectedIndex == 0;
-            actionButton.Enabled = backConditionInner;
-            checkBox165.Enabled = backConditionInner;
+            actionButton.Enabled = fileRowEnabled;
+            checkBox165.Enabled = fileRowEnabled;
         }
 
         private void BrowseFile( object sender, EventArgs e )
