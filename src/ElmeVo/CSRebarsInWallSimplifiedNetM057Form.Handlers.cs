@@ -272,7 +272,7 @@ namespace ElmeVo
 
                 // The chunks are 75 characters each. Only the first 15 are used, and any extra
                 // chunks are ignored.
-                List<string> numbers = new List<string>(StringChunking.Chunk(reportSelector.FileName, 75));
+                List<string> parts = new List<string>(StringChunking.Chunk(reportSelector.FileName, 75));
 
                 List<TextBox> boxList = new List<TextBox>();
 
@@ -294,20 +294,20 @@ namespace ElmeVo
                 boxList.Add(rebarBox02);
                 boxList.Add(rebarBox01);
 
-                for (int i = 0; i < numbers.Count; i++)
+                for (int i = 0; i < parts.Count; i++)
                 {
                     if (i < 15)
                     {
                         // The attribute value is set first and the visible text after, so both
                         // hold the same chunk.
-                        SetAttributeValue(boxList[i], numbers[i]);
-                        boxList[i].Text = numbers[i];
+                        SetAttributeValue(boxList[i], parts[i]);
+                        boxList[i].Text = parts[i];
                     }
                 }
 
                 // Boxes after the last chunk are cleared, so no tail of a longer, earlier path
                 // stays joined to the new one.
-                for (int i = numbers.Count; i < boxList.Count; i++)
+                for (int i = parts.Count; i < boxList.Count; i++)
                 {
                     SetAttributeValue(boxList[i], string.Empty);
                     boxList[i].Text = string.Empty;
