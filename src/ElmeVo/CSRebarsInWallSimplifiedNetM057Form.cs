@@ -48,8 +48,8 @@ namespace ElmeVo
 
             // The result is not stored; the helper is expected to attach itself to the form it is
             // given.
-            new UIPosition((Form)this, true);
-            new UIHelp((Form)this, this.helpProvider, this.saveLoadControl, StringResources.cvr(25081));
+            new UIPosition(this, true);
+            new UIHelp(this, this.helpProvider, this.saveLoadControl, StringResources.cvr(25081));
 
             // The resource id passed here selects the translation set; the same id pattern is used
             // for the help topic above.
