@@ -17,10 +17,8 @@ namespace ElmeVo
                 // An empty box is left untouched rather than reformatted.
                 if ( tbx.Text != string.Empty )
                 {
-                    var values = tbx.Text;
-
                     List<double> newList = new List<double>();
-                    cs_net_lib.Input.ParseFloatList( values, ref newList );
+                    cs_net_lib.Input.ParseFloatList( tbx.Text, ref newList );
 
                     List<int> roundedValues = new List<int>();
                     // Math.Round uses banker's rounding here, so 2.5 becomes 2 and 3.5 becomes 4.
