@@ -105,11 +105,11 @@ public class DialogTests
             C(f, "textBox80").Text = "B500B";      // GradeHorizontal
             C(f, "textBox35").Text = "3";          // CountAbove
             Pick(f, "imageListComboBox2", 1);      // WindowHorizontal: 0 = on
-            // As BrowseFile splits the path: the first part goes to rebarBox15, the next to 14, ...
+            // As BrowseFile splits the path: the first part goes to filePathPart15, the next to 14, ...
             int i = 15;
             foreach (string part in file.Chunk(75))
             {
-                var box = C(f, "rebarBox" + (i--).ToString("00"));
+                var box = C(f, "filePathPart" + (i--).ToString("00"));
                 f.SetAttributeValue(box, part);
                 box.Text = part;
             }

@@ -490,21 +490,21 @@ namespace ElmeVo
             this.comboBox9 = new ComboBox();
             this.pluginCreator = new Tekla.Structures.Dialog.CreatePluginOnSelected();
             this.checkBox164 = new CheckBox();
-            this.rebarBox01 = new TextBox();
-            this.rebarBox02 = new TextBox();
-            this.rebarBox03 = new TextBox();
-            this.rebarBox04 = new TextBox();
-            this.rebarBox05 = new TextBox();
-            this.rebarBox06 = new TextBox();
-            this.rebarBox07 = new TextBox();
-            this.rebarBox08 = new TextBox();
-            this.rebarBox09 = new TextBox();
-            this.rebarBox10 = new TextBox();
-            this.rebarBox11 = new TextBox();
-            this.rebarBox12 = new TextBox();
-            this.rebarBox13 = new TextBox();
-            this.rebarBox14 = new TextBox();
-            this.rebarBox15 = new TextBox();
+            this.filePathPart01 = new TextBox();
+            this.filePathPart02 = new TextBox();
+            this.filePathPart03 = new TextBox();
+            this.filePathPart04 = new TextBox();
+            this.filePathPart05 = new TextBox();
+            this.filePathPart06 = new TextBox();
+            this.filePathPart07 = new TextBox();
+            this.filePathPart08 = new TextBox();
+            this.filePathPart09 = new TextBox();
+            this.filePathPart10 = new TextBox();
+            this.filePathPart11 = new TextBox();
+            this.filePathPart12 = new TextBox();
+            this.filePathPart13 = new TextBox();
+            this.filePathPart14 = new TextBox();
+            this.filePathPart15 = new TextBox();
             this.actionButton = new Button();
             this.fileNameBox = new TextBox();
             this.checkBox165 = new CheckBox();
@@ -966,21 +966,22 @@ namespace ElmeVo
             this.checkBox163.Name = "checkBox163";
             this.comboBox9.Name = "comboBox9";
             this.checkBox164.Name = "checkBox164";
-            this.rebarBox01.Name = "rebarBox01";
-            this.rebarBox02.Name = "rebarBox02";
-            this.rebarBox03.Name = "rebarBox03";
-            this.rebarBox04.Name = "rebarBox04";
-            this.rebarBox05.Name = "rebarBox05";
-            this.rebarBox06.Name = "rebarBox06";
-            this.rebarBox07.Name = "rebarBox07";
-            this.rebarBox08.Name = "rebarBox08";
-            this.rebarBox09.Name = "rebarBox09";
-            this.rebarBox10.Name = "rebarBox10";
-            this.rebarBox11.Name = "rebarBox11";
-            this.rebarBox12.Name = "rebarBox12";
-            this.rebarBox13.Name = "rebarBox13";
-            this.rebarBox14.Name = "rebarBox14";
-            this.rebarBox15.Name = "rebarBox15";
+            // The path parts keep the control names they had, rebarBox01 to rebarBox15.
+            this.filePathPart01.Name = "rebarBox01";
+            this.filePathPart02.Name = "rebarBox02";
+            this.filePathPart03.Name = "rebarBox03";
+            this.filePathPart04.Name = "rebarBox04";
+            this.filePathPart05.Name = "rebarBox05";
+            this.filePathPart06.Name = "rebarBox06";
+            this.filePathPart07.Name = "rebarBox07";
+            this.filePathPart08.Name = "rebarBox08";
+            this.filePathPart09.Name = "rebarBox09";
+            this.filePathPart10.Name = "rebarBox10";
+            this.filePathPart11.Name = "rebarBox11";
+            this.filePathPart12.Name = "rebarBox12";
+            this.filePathPart13.Name = "rebarBox13";
+            this.filePathPart14.Name = "rebarBox14";
+            this.filePathPart15.Name = "rebarBox15";
             this.actionButton.Name = "actionButton";
             this.fileNameBox.Name = "fileNameBox";
             this.checkBox165.Name = "checkBox165";
@@ -1515,21 +1516,21 @@ namespace ElmeVo
             this.comboBox7.SelectedIndexChanged += new System.EventHandler(this.UpdateSetOneVisibility);
             this.comboBox8.SelectedIndexChanged += new System.EventHandler(this.UpdateSetThreeVisibility);
             this.actionButton.Click += new System.EventHandler(this.BrowseFile);
-            this.rebarBox01.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox02.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox03.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox04.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox05.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox06.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox07.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox08.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox09.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox10.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox11.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox12.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox13.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox14.TextChanged += new System.EventHandler(this.updateSelectedFileName);
-            this.rebarBox15.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart01.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart02.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart03.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart04.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart05.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart06.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart07.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart08.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart09.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart10.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart11.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart12.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart13.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart14.TextChanged += new System.EventHandler(this.updateSelectedFileName);
+            this.filePathPart15.TextChanged += new System.EventHandler(this.updateSelectedFileName);
             this.textBox101.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterNumericKey);
             this.textBox101.Leave += new System.EventHandler(this.FormatRangeText);
             this.textBox102.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterNumericKey);
@@ -1640,9 +1641,9 @@ namespace ElmeVo
         /// <summary>
         /// The file row: checkBox165 switches all fifteen path parts, fileNameBox shows the file
         /// name, actionButton browses. The parts are hidden. BrowseFile puts the first 75-character
-        /// chunk of the path in rebarBox15 and the last in rebarBox01, and updateSelectedFileName
+        /// chunk of the path in filePathPart15 and the last in filePathPart01, and updateSelectedFileName
         /// joins them from 15 down to 01; the plug-in joins userConfigFile1 up to userConfigFile15,
-        /// so rebarBox15 binds userConfigFile1 and rebarBox01 binds userConfigFile15.
+        /// so filePathPart15 binds userConfigFile1 and filePathPart01 binds userConfigFile15.
         /// </summary>
         private void PlacePathRow(Control parent, int x, int y)
         {
@@ -1659,9 +1660,9 @@ namespace ElmeVo
             parent.Controls.Add(this.fileNameBox);
             parent.Controls.Add(this.actionButton);
             TextBox[] parts = new TextBox[] {
-                this.rebarBox15, this.rebarBox14, this.rebarBox13, this.rebarBox12, this.rebarBox11,
-                this.rebarBox10, this.rebarBox09, this.rebarBox08, this.rebarBox07, this.rebarBox06,
-                this.rebarBox05, this.rebarBox04, this.rebarBox03, this.rebarBox02, this.rebarBox01 };
+                this.filePathPart15, this.filePathPart14, this.filePathPart13, this.filePathPart12, this.filePathPart11,
+                this.filePathPart10, this.filePathPart09, this.filePathPart08, this.filePathPart07, this.filePathPart06,
+                this.filePathPart05, this.filePathPart04, this.filePathPart03, this.filePathPart02, this.filePathPart01 };
             for (int i = 0; i < parts.Length; i++)
             {
                 parts[i].Visible = false;

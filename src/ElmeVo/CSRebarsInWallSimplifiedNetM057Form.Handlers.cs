@@ -274,23 +274,23 @@ namespace ElmeVo
 
                 List<TextBox> boxList = new List<TextBox>();
 
-                // The list is filled in reverse, so the first chunk goes to rebarBox15 and the
-                // fifteenth to rebarBox01.
-                boxList.Add(rebarBox15);
-                boxList.Add(rebarBox14);
-                boxList.Add(rebarBox13);
-                boxList.Add(rebarBox12);
-                boxList.Add(rebarBox11);
-                boxList.Add(rebarBox10);
-                boxList.Add(rebarBox09);
-                boxList.Add(rebarBox08);
-                boxList.Add(rebarBox07);
-                boxList.Add(rebarBox06);
-                boxList.Add(rebarBox05);
-                boxList.Add(rebarBox04);
-                boxList.Add(rebarBox03);
-                boxList.Add(rebarBox02);
-                boxList.Add(rebarBox01);
+                // The list is filled in reverse, so the first chunk goes to filePathPart15 and the
+                // fifteenth to filePathPart01.
+                boxList.Add(filePathPart15);
+                boxList.Add(filePathPart14);
+                boxList.Add(filePathPart13);
+                boxList.Add(filePathPart12);
+                boxList.Add(filePathPart11);
+                boxList.Add(filePathPart10);
+                boxList.Add(filePathPart09);
+                boxList.Add(filePathPart08);
+                boxList.Add(filePathPart07);
+                boxList.Add(filePathPart06);
+                boxList.Add(filePathPart05);
+                boxList.Add(filePathPart04);
+                boxList.Add(filePathPart03);
+                boxList.Add(filePathPart02);
+                boxList.Add(filePathPart01);
 
                 for (int i = 0; i < parts.Count; i++)
                 {

@@ -84,9 +84,9 @@ namespace ElmeVo
             // "a", "b\\", "c" give "c". Characters that are invalid in a path make GetFileName
             // throw on .NET Framework 4.0, and this handler does not catch that.
             this.fileNameBox.Text = System.IO.Path.GetFileName(
-            GetAttributeValue<string>(this.rebarBox15) + GetAttributeValue<string>(this.rebarBox14) + GetAttributeValue<string>(this.rebarBox13) + GetAttributeValue<string>(this.rebarBox12) + GetAttributeValue<string>(this.rebarBox11) +
-            GetAttributeValue<string>(this.rebarBox10) + GetAttributeValue<string>(this.rebarBox09) + GetAttributeValue<string>(this.rebarBox08) + GetAttributeValue<string>(this.rebarBox07) + GetAttributeValue<string>(this.rebarBox06) +
-            GetAttributeValue<string>(this.rebarBox05) + GetAttributeValue<string>(this.rebarBox04) + GetAttributeValue<string>(this.rebarBox03) + GetAttributeValue<string>(this.rebarBox02) + GetAttributeValue<string>(this.rebarBox01));
+            GetAttributeValue<string>(this.filePathPart15) + GetAttributeValue<string>(this.filePathPart14) + GetAttributeValue<string>(this.filePathPart13) + GetAttributeValue<string>(this.filePathPart12) + GetAttributeValue<string>(this.filePathPart11) +
+            GetAttributeValue<string>(this.filePathPart10) + GetAttributeValue<string>(this.filePathPart09) + GetAttributeValue<string>(this.filePathPart08) + GetAttributeValue<string>(this.filePathPart07) + GetAttributeValue<string>(this.filePathPart06) +
+            GetAttributeValue<string>(this.filePathPart05) + GetAttributeValue<string>(this.filePathPart04) + GetAttributeValue<string>(this.filePathPart03) + GetAttributeValue<string>(this.filePathPart02) + GetAttributeValue<string>(this.filePathPart01));
         }
 
         // #ru: Пересчитывает ширину ячеек необходимых комбобоксов учитывая размер шрифта
@@ -679,21 +679,21 @@ namespace ElmeVo
         private System.Windows.Forms.ComboBox comboBox9;
         private CreatePluginOnSelected pluginCreator;
         private System.Windows.Forms.CheckBox checkBox164;
-        private System.Windows.Forms.TextBox rebarBox01;
-        private System.Windows.Forms.TextBox rebarBox02;
-        private System.Windows.Forms.TextBox rebarBox03;
-        private System.Windows.Forms.TextBox rebarBox04;
-        private System.Windows.Forms.TextBox rebarBox05;
-        private System.Windows.Forms.TextBox rebarBox06;
-        private System.Windows.Forms.TextBox rebarBox07;
-        private System.Windows.Forms.TextBox rebarBox08;
-        private System.Windows.Forms.TextBox rebarBox09;
-        private System.Windows.Forms.TextBox rebarBox10;
-        private System.Windows.Forms.TextBox rebarBox11;
-        private System.Windows.Forms.TextBox rebarBox12;
-        private System.Windows.Forms.TextBox rebarBox13;
-        private System.Windows.Forms.TextBox rebarBox14;
-        private System.Windows.Forms.TextBox rebarBox15;
+        private System.Windows.Forms.TextBox filePathPart01;
+        private System.Windows.Forms.TextBox filePathPart02;
+        private System.Windows.Forms.TextBox filePathPart03;
+        private System.Windows.Forms.TextBox filePathPart04;
+        private System.Windows.Forms.TextBox filePathPart05;
+        private System.Windows.Forms.TextBox filePathPart06;
+        private System.Windows.Forms.TextBox filePathPart07;
+        private System.Windows.Forms.TextBox filePathPart08;
+        private System.Windows.Forms.TextBox filePathPart09;
+        private System.Windows.Forms.TextBox filePathPart10;
+        private System.Windows.Forms.TextBox filePathPart11;
+        private System.Windows.Forms.TextBox filePathPart12;
+        private System.Windows.Forms.TextBox filePathPart13;
+        private System.Windows.Forms.TextBox filePathPart14;
+        private System.Windows.Forms.TextBox filePathPart15;
         private System.Windows.Forms.Button actionButton;
         private System.Windows.Forms.TextBox fileNameBox;
         private System.Windows.Forms.CheckBox checkBox165;
