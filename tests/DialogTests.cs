@@ -202,13 +202,13 @@ public class DialogTests
             // The file row: CB8 at 0 and CB9 at 1 or 2.
             Pick(f, "imageListComboBox1", 0);
             Pick(f, "comboBox3", 2);
-            Assert.True(C(f, "comboBox3").Enabled && C(f, "actionButton").Enabled && C(f, "checkBox165").Enabled);
+            Assert.True(C(f, "comboBox3").Enabled && C(f, "browseButton").Enabled && C(f, "checkBox165").Enabled);
             Pick(f, "comboBox3", 0);
-            Assert.False(C(f, "actionButton").Enabled || C(f, "checkBox165").Enabled);
+            Assert.False(C(f, "browseButton").Enabled || C(f, "checkBox165").Enabled);
             Pick(f, "comboBox3", 1);
-            Assert.True(C(f, "actionButton").Enabled);
+            Assert.True(C(f, "browseButton").Enabled);
             Pick(f, "imageListComboBox1", 1);
-            Assert.False(C(f, "comboBox3").Enabled || C(f, "checkBox90").Enabled || C(f, "actionButton").Enabled);
+            Assert.False(C(f, "comboBox3").Enabled || C(f, "checkBox90").Enabled || C(f, "browseButton").Enabled);
         }
     }
 

@@ -505,7 +505,7 @@ namespace ElmeVo
             this.filePathPart13 = new TextBox();
             this.filePathPart14 = new TextBox();
             this.filePathPart15 = new TextBox();
-            this.actionButton = new Button();
+            this.browseButton = new Button();
             this.fileNameBox = new TextBox();
             this.checkBox165 = new CheckBox();
             this.SuspendLayout();
@@ -966,7 +966,8 @@ namespace ElmeVo
             this.checkBox163.Name = "checkBox163";
             this.comboBox9.Name = "comboBox9";
             this.checkBox164.Name = "checkBox164";
-            // The path parts keep the control names they had, rebarBox01 to rebarBox15.
+            // The path parts and the browse button keep the control names they had (rebarBox01 to
+            // rebarBox15, actionButton).
             this.filePathPart01.Name = "rebarBox01";
             this.filePathPart02.Name = "rebarBox02";
             this.filePathPart03.Name = "rebarBox03";
@@ -982,7 +983,7 @@ namespace ElmeVo
             this.filePathPart13.Name = "rebarBox13";
             this.filePathPart14.Name = "rebarBox14";
             this.filePathPart15.Name = "rebarBox15";
-            this.actionButton.Name = "actionButton";
+            this.browseButton.Name = "actionButton";
             this.fileNameBox.Name = "fileNameBox";
             this.checkBox165.Name = "checkBox165";
 
@@ -1515,7 +1516,7 @@ namespace ElmeVo
             this.comboBox3.SelectedIndexChanged += new System.EventHandler(this.UpdateActionButtons);
             this.comboBox7.SelectedIndexChanged += new System.EventHandler(this.UpdateSetOneVisibility);
             this.comboBox8.SelectedIndexChanged += new System.EventHandler(this.UpdateSetThreeVisibility);
-            this.actionButton.Click += new System.EventHandler(this.BrowseFile);
+            this.browseButton.Click += new System.EventHandler(this.BrowseFile);
             this.filePathPart01.TextChanged += new System.EventHandler(this.updateSelectedFileName);
             this.filePathPart02.TextChanged += new System.EventHandler(this.updateSelectedFileName);
             this.filePathPart03.TextChanged += new System.EventHandler(this.updateSelectedFileName);
@@ -1640,7 +1641,7 @@ namespace ElmeVo
 
         /// <summary>
         /// The file row: checkBox165 switches all fifteen path parts, fileNameBox shows the file
-        /// name, actionButton browses. The parts are hidden. BrowseFile puts the first 75-character
+        /// name, browseButton browses. The parts are hidden. BrowseFile puts the first 75-character
         /// chunk of the path in filePathPart15 and the last in filePathPart01, and updateSelectedFileName
         /// joins them from 15 down to 01; the plug-in joins userConfigFile1 up to userConfigFile15,
         /// so filePathPart15 binds userConfigFile1 and filePathPart01 binds userConfigFile15.
@@ -1653,12 +1654,12 @@ namespace ElmeVo
             this.fileNameBox.Location = new Point(x + 152, y);
             this.fileNameBox.Size = new Size(90, 21);
             this.fileNameBox.ReadOnly = true;
-            this.actionButton.Location = new Point(x + 244, y - 1);
-            this.actionButton.Size = new Size(28, 23);
-            this.actionButton.Text = "...";
+            this.browseButton.Location = new Point(x + 244, y - 1);
+            this.browseButton.Size = new Size(28, 23);
+            this.browseButton.Text = "...";
             parent.Controls.Add(this.checkBox165);
             parent.Controls.Add(this.fileNameBox);
-            parent.Controls.Add(this.actionButton);
+            parent.Controls.Add(this.browseButton);
             TextBox[] parts = new TextBox[] {
                 this.filePathPart15, this.filePathPart14, this.filePathPart13, this.filePathPart12, this.filePathPart11,
                 this.filePathPart10, this.filePathPart09, this.filePathPart08, this.filePathPart07, this.filePathPart06,

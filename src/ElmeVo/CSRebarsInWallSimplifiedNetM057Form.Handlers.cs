@@ -169,7 +169,7 @@ namespace ElmeVo
             bool fileRowEnabled = !enabled
                 ? false : ( comboBox3.SelectedIndex == 1 ) ? true : ( comboBox3.SelectedIndex == 2 );
 
-            actionButton.Enabled = fileRowEnabled;
+            browseButton.Enabled = fileRowEnabled;
             checkBox165.Enabled = fileRowEnabled;
         }
 
@@ -248,7 +248,7 @@ namespace ElmeVo
             // checkBox165 also need comboBox3 at index 1 or 2.
             comboBox3.Enabled = imageListComboBox1.SelectedIndex == 0;
             checkBox90.Enabled = imageListComboBox1.SelectedIndex == 0;
-            actionButton.Enabled = fileRowEnabled;
+            browseButton.Enabled = fileRowEnabled;
             checkBox165.Enabled = fileRowEnabled;
         }
 

@@ -694,7 +694,7 @@ namespace ElmeVo
         private System.Windows.Forms.TextBox filePathPart13;
         private System.Windows.Forms.TextBox filePathPart14;
         private System.Windows.Forms.TextBox filePathPart15;
-        private System.Windows.Forms.Button actionButton;
+        private System.Windows.Forms.Button browseButton;
         private System.Windows.Forms.TextBox fileNameBox;
         private System.Windows.Forms.CheckBox checkBox165;
     }
