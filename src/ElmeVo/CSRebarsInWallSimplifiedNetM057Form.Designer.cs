@@ -1513,7 +1513,7 @@ namespace ElmeVo
             this.imageComboTwo.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.UpdateGroupTwoEnabled);
             this.imageComboThree.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.UpdateGroupThreeEnabled);
             this.imageListComboBox1.ImageListComboBoxSelectedIndexChanged += new System.EventHandler(this.UpdateAllEnabled);
-            this.comboBox3.SelectedIndexChanged += new System.EventHandler(this.UpdateActionButtons);
+            this.comboBox3.SelectedIndexChanged += new System.EventHandler(this.UpdateFileRowEnabled);
             this.comboBox7.SelectedIndexChanged += new System.EventHandler(this.UpdateSetOneVisibility);
             this.comboBox8.SelectedIndexChanged += new System.EventHandler(this.UpdateSetThreeVisibility);
             this.browseButton.Click += new System.EventHandler(this.BrowseFile);

@@ -161,7 +161,7 @@ namespace ElmeVo
             SetEnabledExcept( groupBox21.Controls, imageComboTwo.SelectedIndex == 0, imageComboTwo, checkBox144 );
         }
 
-        private void UpdateActionButtons( object sender, EventArgs e )
+        private void UpdateFileRowEnabled( object sender, EventArgs e )
         {
             bool enabled = imageListComboBox1.SelectedIndex == 0;
             // True only when imageListComboBox1 is at index 0 and comboBox3 is at index 1 or 2.
