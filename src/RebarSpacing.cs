@@ -36,7 +36,7 @@ internal class RebarSpacing
 
 	private Tekla.Structures.Model.BaseRebarGroup.RebarGroupSpacingTypeEnum _RebarSpacingType;
 
-	private double _RebarMaxLenght;
+	private double _MaxBarSize;
 
 	private List<double> _Spacing_Down = new List<double>();
 
@@ -62,8 +62,8 @@ internal class RebarSpacing
 		// becomes 0, 100, 50.
 		_Spacing_Down.Reverse();
 		_Spacing_Down.Insert(0, 0.0);
-		// _TopShapeText feeds _TopShapes and _BottomShapeText feeds _BottomShapes, so NextFirstBarSize
-		// reads the top input and NextThirdBarSize the bottom input.
+		// _TopShapeText feeds _TopShapes and _BottomShapeText feeds _BottomShapes, so NextTopShape
+		// reads the top input and NextBottomShape the bottom input.
 		_TopShapes = ParseIntList(_TopShapeText);
 		_RestShapes = ParseIntList(_RestShapeText);
 		_BottomShapes = ParseIntList(_BottomShapeText);
@@ -137,9 +137,9 @@ internal class RebarSpacing
 
 	/// <summary>
 	/// Each read advances a cursor, so reading this property changes the next result; once _BottomSizes
-	/// is used up it falls back to DefaultSpacing, which may itself advance.
+	/// is used up it falls back to RestSize, which may itself advance.
 	/// </summary>
-	public double NextRightSpacing
+	public double NextBottomSize
 	{
 		get
 		{
@@ -149,15 +149,15 @@ internal class RebarSpacing
 				_BottomSizeIndex++;
 				return result;
 			}
-			return DefaultSpacing;
+			return RestSize;
 		}
 	}
 
-	public double DefaultSpacing
+	public double RestSize
 	{
 		get
 		{
-			// With no side values this adds 8.0 to _RestSizes, so later reads and MaxSpacing see that
+			// With no rest sizes this adds 8.0 to _RestSizes, so later reads and MaxBarSize see that
 			// entry.
 			double result = 8.0;
 			if (_RestSizeIndex >= _RestSizes.Count)
@@ -169,7 +169,7 @@ internal class RebarSpacing
 				}
 				else
 				{
-					// After the side list is used up, its last value repeats forever instead of
+					// After the rest list is used up, its last value repeats forever instead of
 					// the cursor moving past the end.
 					result = _RestSizes[_RestSizes.Count - 1];
 				}
@@ -183,7 +183,7 @@ internal class RebarSpacing
 		}
 	}
 
-	public double NextLeftSpacing
+	public double NextTopSize
 	{
 		get
 		{
@@ -193,7 +193,7 @@ internal class RebarSpacing
 				_TopSizeIndex++;
 				return result;
 			}
-			return DefaultSpacing;
+			return RestSize;
 		}
 	}
 
@@ -209,15 +209,15 @@ internal class RebarSpacing
 		}
 	}
 
-	public double MaxSpacing
+	public double MaxBarSize
 	{
 		get
 		{
-			return _RebarMaxLenght;
+			return _MaxBarSize;
 		}
 		protected set
 		{
-			_RebarMaxLenght = value;
+			_MaxBarSize = value;
 		}
 	}
 
@@ -257,7 +257,7 @@ internal class RebarSpacing
 		}
 	}
 
-	public int NextThirdBarSize
+	public int NextBottomShape
 	{
 		get
 		{
@@ -267,15 +267,15 @@ internal class RebarSpacing
 				_BottomShapeIndex++;
 				return result;
 			}
-			return DefaultBarSize;
+			return RestShape;
 		}
 	}
 
-	public int DefaultBarSize
+	public int RestShape
 	{
 		get
 		{
-			// Same pattern as DefaultSpacing: an empty _RestShapes gets 1 added, and once used up the
+			// Same pattern as RestSize: an empty _RestShapes gets 1 added, and once used up the
 			// last entry repeats.
 			int result = 1;
 			if (_RestShapeIndex >= _RestShapes.Count)
@@ -299,7 +299,7 @@ internal class RebarSpacing
 		}
 	}
 
-	public int NextFirstBarSize
+	public int NextTopShape
 	{
 		get
 		{
@@ -309,7 +309,7 @@ internal class RebarSpacing
 				_TopShapeIndex++;
 				return result;
 			}
-			return DefaultBarSize;
+			return RestShape;
 		}
 	}
 
@@ -334,12 +334,12 @@ internal class RebarSpacing
 		}
 		else if (_RestShapes.Count == 0 && _TopShapes.Count == 0)
 		{
-			// Only the third list has values, so its first entry becomes the default bar size.
+			// Only the bottom list has values, so its first entry becomes the rest shape.
 			_RestShapes.Add(_BottomShapes[0]);
 		}
 		else if (_RestShapes.Count == 0 && _BottomShapes.Count == 0)
 		{
-			// Only the first list has values, so its last entry becomes the default bar size.
+			// Only the top list has values, so its last entry becomes the rest shape.
 			_RestShapes.Add(_TopShapes[_TopShapes.Count - 1]);
 		}
 		if (_BottomSizes.Count == 0 && _RestSizes.Count == 0 && _TopSizes.Count == 0)
@@ -383,37 +383,37 @@ internal class RebarSpacing
 		return result;
 	}
 
-	public int RightSpacingCount()
+	public int BottomSizeCount()
 	{
 		return _BottomSizes.Count;
 	}
 
-	public int ThirdBarCount()
+	public int BottomShapeCount()
 	{
 		return _BottomShapes.Count;
 	}
 
-	public int LastLeftIndex()
+	public int LastTopSizeIndex()
 	{
 		return _TopSizes.Count - 1;
 	}
 
-	public int LastFirstBarIndex()
+	public int LastTopShapeIndex()
 	{
 		return _TopShapes.Count - 1;
 	}
 
 	/// <summary>
-	/// Picks the last value from the first non-empty list in the order right, side, left, and 0.0
-	/// when all are empty; FirstSpacing searches in the opposite order.
+	/// Picks the last value from the first non-empty list in the order bottom, rest, top, and 0.0
+	/// when all are empty; FirstSize searches in the opposite order.
 	/// </summary>
-	public double LastSpacing()
+	public double LastSize()
 	{
 		double result = ((_BottomSizes.Count <= 0) ? ((_RestSizes.Count <= 0) ? ((_TopSizes.Count <= 0) ? 0.0 : _TopSizes[_TopSizes.Count - 1]) : _RestSizes[_RestSizes.Count - 1]) : _BottomSizes[_BottomSizes.Count - 1]);
 		return result;
 	}
 
-	public double FirstSpacing()
+	public double FirstSize()
 	{
 		double result = ((_TopSizes.Count <= 0) ? ((_RestSizes.Count <= 0) ? ((_BottomSizes.Count <= 0) ? 0.0 : _BottomSizes[0]) : _RestSizes[0]) : _TopSizes[0]);
 		return result;
@@ -465,32 +465,32 @@ internal class RebarSpacing
 
 	private void _SetRebarMaximum()
 	{
-		_RebarMaxLenght = 0.0;
+		_MaxBarSize = 0.0;
 		// 8.0 is the starting floor only when _TopSizes is empty; otherwise the maximum starts at 0.0
 		// and is the largest value in the three lists.
 		if (_TopSizes.Count == 0)
 		{
-			_RebarMaxLenght = 8.0;
+			_MaxBarSize = 8.0;
 		}
 		foreach (double item in _TopSizes)
 		{
-			if (Compare.GT(item, _RebarMaxLenght))
+			if (Compare.GT(item, _MaxBarSize))
 			{
-				_RebarMaxLenght = item;
+				_MaxBarSize = item;
 			}
 		}
 		foreach (double item2 in _RestSizes)
 		{
-			if (Compare.GT(item2, _RebarMaxLenght))
+			if (Compare.GT(item2, _MaxBarSize))
 			{
-				_RebarMaxLenght = item2;
+				_MaxBarSize = item2;
 			}
 		}
 		foreach (double item3 in _BottomSizes)
 		{
-			if (Compare.GT(item3, _RebarMaxLenght))
+			if (Compare.GT(item3, _MaxBarSize))
 			{
-				_RebarMaxLenght = item3;
+				_MaxBarSize = item3;
 			}
 		}
 	}

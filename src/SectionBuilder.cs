@@ -540,20 +540,20 @@ class SectionBuilder
 
         if (segment.Position == BarPosition.Vertical)
         {
-            double length = builder.CalculateLength(spacing.MaxSpacing);
-            string size = spacing.FirstSpacing().ToString(CultureInfo.InvariantCulture);
+            double length = builder.CalculateLength(spacing.MaxBarSize);
+            string size = spacing.FirstSize().ToString(CultureInfo.InvariantCulture);
             double startRadius = builder.LookupDiameter(size, builder.GradeVertical) / 2.0;
-            size = spacing.LastSpacing().ToString(CultureInfo.InvariantCulture);
+            size = spacing.LastSize().ToString(CultureInfo.InvariantCulture);
             double endRadius = builder.LookupDiameter(size, builder.GradeVertical) / 2.0;
             RebarGeometryHelpers.AdjustLineSegment(segment.MainSegment, startOffset.GetValueOrDefault(length) + startRadius, endOffset.GetValueOrDefault(length) + endRadius);
             RebarGeometryHelpers.AdjustLineSegment(segment.CrossSegment, startOffset.GetValueOrDefault(length) + startRadius, endOffset.GetValueOrDefault(length) + endRadius);
         }
         else if (builder.IsDefaultPlugin && segment.Position == BarPosition.Main)
         {
-            double offset = builder.ResolveOffset(spacing.MaxSpacing);
-            string size = spacing.FirstSpacing().ToString(CultureInfo.InvariantCulture);
+            double offset = builder.ResolveOffset(spacing.MaxBarSize);
+            string size = spacing.FirstSize().ToString(CultureInfo.InvariantCulture);
             double startRadius = builder.LookupDiameter(size, builder.GradeHorizontal) / 2.0;
-            size = spacing.LastSpacing().ToString(CultureInfo.InvariantCulture);
+            size = spacing.LastSize().ToString(CultureInfo.InvariantCulture);
             double endRadius = builder.LookupDiameter(size, builder.GradeHorizontal) / 2.0;
             if (startCover)
             {
@@ -575,10 +575,10 @@ class SectionBuilder
         }
         else
         {
-            double offset = builder.ResolveOffset(spacing.MaxSpacing) / 2.0;
-            string size = spacing.FirstSpacing().ToString(CultureInfo.InvariantCulture);
+            double offset = builder.ResolveOffset(spacing.MaxBarSize) / 2.0;
+            string size = spacing.FirstSize().ToString(CultureInfo.InvariantCulture);
             double startRadius = builder.LookupDiameter(size, builder.GradeHorizontal) / 2.0;
-            size = spacing.LastSpacing().ToString(CultureInfo.InvariantCulture);
+            size = spacing.LastSize().ToString(CultureInfo.InvariantCulture);
             double endRadius = builder.LookupDiameter(size, builder.GradeHorizontal) / 2.0;
             // Without cover on this end no radius is added, so the bar ends exactly at the
             // resolved half offset.
@@ -1275,10 +1275,10 @@ class SectionBuilder
 
     private void AssignDetails(ref List<RebarLine> lines, RebarSpacing spacing, RebarSegment segment, PlacementType placement)
     {
-        int lastFirstBar = spacing.LastFirstBarIndex();
-        int lastLeft = spacing.LastLeftIndex();
-        int thirdBarStart = lines.Count - spacing.ThirdBarCount();
-        int rightStart = lines.Count - spacing.RightSpacingCount();
+        int lastTopShape = spacing.LastTopShapeIndex();
+        int lastTopSize = spacing.LastTopSizeIndex();
+        int bottomShapeStart = lines.Count - spacing.BottomShapeCount();
+        int bottomSizeStart = lines.Count - spacing.BottomSizeCount();
 
         for (int i = 0; i < lines.Count; i++)
         {
@@ -1286,19 +1286,19 @@ class SectionBuilder
             int shape = 0;
             double size = 0.0;
 
-            if (i <= lastFirstBar)
-                shape = spacing.NextFirstBarSize;
-            else if (i >= thirdBarStart)
-                shape = spacing.NextThirdBarSize;
+            if (i <= lastTopShape)
+                shape = spacing.NextTopShape;
+            else if (i >= bottomShapeStart)
+                shape = spacing.NextBottomShape;
             else
-                shape = spacing.DefaultBarSize;
+                shape = spacing.RestShape;
 
-            if (i <= lastLeft)
-                size = spacing.NextLeftSpacing;
-            else if (i >= rightStart)
-                size = spacing.NextRightSpacing;
+            if (i <= lastTopSize)
+                size = spacing.NextTopSize;
+            else if (i >= bottomSizeStart)
+                size = spacing.NextBottomSize;
             else
-                size = spacing.DefaultSpacing;
+                size = spacing.RestSize;
 
             SegmentDetail detail = new SegmentDetail(line, segment, placement, builder);
             detail.ShapeCode = shape;

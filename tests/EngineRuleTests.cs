@@ -39,7 +39,7 @@ public class EngineRuleTests
     public void Empty_rest_type_comes_from_the_only_row_list_given(string top, string rest, string bottom, string bottomDia, int type)
     {
         WallRebarBuilder b = Builder(new Dictionary<string, object> { ["TopMainType"] = top, ["RestMainType"] = rest, ["BotMainType"] = bottom, ["BotMainDia"] = bottomDia });
-        Assert.Equal(type, b.MainRebars.DefaultBarSize);
+        Assert.Equal(type, b.MainRebars.RestShape);
     }
 
     [Fact]
@@ -50,10 +50,10 @@ public class EngineRuleTests
             ["TopMainType"] = "0.4 1 12.6 12", ["TopMainDia"] = "15.6 15.4 12,4", ["TopMainSpa"] = "", ["BotMainSpa"] = "50 100",
         });
         RebarSpacing s = b.MainRebars;
-        Assert.Equal(new[] { 1, 12 }, new[] { s.NextFirstBarSize, s.NextFirstBarSize });   // types 1..12 only
-        Assert.Equal(new[] { 16.0, 12.0 }, new[] { s.NextLeftSpacing, s.NextLeftSpacing }); // catalogue sizes only
-        Assert.Equal(12.0, s.DefaultSpacing);                                               // rest size: last top size
-        Assert.Equal(16.0, s.MaxSpacing);
+        Assert.Equal(new[] { 1, 12 }, new[] { s.NextTopShape, s.NextTopShape });   // types 1..12 only
+        Assert.Equal(new[] { 16.0, 12.0 }, new[] { s.NextTopSize, s.NextTopSize }); // catalogue sizes only
+        Assert.Equal(12.0, s.RestSize);                                               // rest size: last top size
+        Assert.Equal(16.0, s.MaxBarSize);
         Assert.Empty(s.LeadingSpacings);                                                    // nothing typed
         Assert.Equal(new[] { 0.0, 100, 50 }, s.TrailingSpacings);                           // reversed
     }
