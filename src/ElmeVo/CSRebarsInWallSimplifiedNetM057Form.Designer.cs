@@ -966,24 +966,22 @@ namespace ElmeVo
             this.checkBox163.Name = "checkBox163";
             this.comboBox9.Name = "comboBox9";
             this.checkBox164.Name = "checkBox164";
-            // The path parts and the browse button keep the control names they had (rebarBox01 to
-            // rebarBox15, actionButton).
-            this.filePathPart01.Name = "rebarBox01";
-            this.filePathPart02.Name = "rebarBox02";
-            this.filePathPart03.Name = "rebarBox03";
-            this.filePathPart04.Name = "rebarBox04";
-            this.filePathPart05.Name = "rebarBox05";
-            this.filePathPart06.Name = "rebarBox06";
-            this.filePathPart07.Name = "rebarBox07";
-            this.filePathPart08.Name = "rebarBox08";
-            this.filePathPart09.Name = "rebarBox09";
-            this.filePathPart10.Name = "rebarBox10";
-            this.filePathPart11.Name = "rebarBox11";
-            this.filePathPart12.Name = "rebarBox12";
-            this.filePathPart13.Name = "rebarBox13";
-            this.filePathPart14.Name = "rebarBox14";
-            this.filePathPart15.Name = "rebarBox15";
-            this.browseButton.Name = "actionButton";
+            this.filePathPart01.Name = "filePathPart01";
+            this.filePathPart02.Name = "filePathPart02";
+            this.filePathPart03.Name = "filePathPart03";
+            this.filePathPart04.Name = "filePathPart04";
+            this.filePathPart05.Name = "filePathPart05";
+            this.filePathPart06.Name = "filePathPart06";
+            this.filePathPart07.Name = "filePathPart07";
+            this.filePathPart08.Name = "filePathPart08";
+            this.filePathPart09.Name = "filePathPart09";
+            this.filePathPart10.Name = "filePathPart10";
+            this.filePathPart11.Name = "filePathPart11";
+            this.filePathPart12.Name = "filePathPart12";
+            this.filePathPart13.Name = "filePathPart13";
+            this.filePathPart14.Name = "filePathPart14";
+            this.filePathPart15.Name = "filePathPart15";
+            this.browseButton.Name = "browseButton";
             this.fileNameBox.Name = "fileNameBox";
             this.checkBox165.Name = "checkBox165";
 
