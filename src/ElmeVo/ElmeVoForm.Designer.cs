@@ -489,7 +489,7 @@ namespace ElmeVo
             this.filePathPart14 = new TextBox { Name = "filePathPart14" };
             this.filePathPart15 = new TextBox { Name = "filePathPart15" };
             this.fileNameLabel = new TextBox { Name = "fileNameLabel" };
-            this.button1 = new Button { Name = "button1" };
+            this.browseButton = new Button { Name = "browseButton" };
             this.helpProvider = new HelpProvider();
             this.imageList1 = new ImageList(this.components);
             this.imageList2 = new ImageList(this.components);
@@ -927,11 +927,11 @@ namespace ElmeVo
             this.fileNameLabel.ReadOnly = true;
             this.fileNameLabel.Location = new Point(8, 124);
             this.fileNameLabel.Size = new Size(205, 22);
-            this.button1.Location = new Point(218, 123);
-            this.button1.Size = new Size(42, 24);
-            this.button1.Text = "...";
+            this.browseButton.Location = new Point(218, 123);
+            this.browseButton.Size = new Size(42, 24);
+            this.browseButton.Text = "...";
             this.groupBox13.Controls.Add(this.fileNameLabel);
-            this.groupBox13.Controls.Add(this.button1);
+            this.groupBox13.Controls.Add(this.browseButton);
 
             // Spares: the pictures, notes and frames of the original dialog. They hold no value and
             // are not bound; a picture shows a blank placeholder, the others their name (NameSpares).
@@ -1149,7 +1149,7 @@ namespace ElmeVo
             this.filePathPart13.TextChanged += new EventHandler(this.UpdateFileNameLabel);
             this.filePathPart14.TextChanged += new EventHandler(this.UpdateFileNameLabel);
             this.filePathPart15.TextChanged += new EventHandler(this.UpdateFileNameLabel);
-            this.button1.Click += new EventHandler(this.BrowseModelFile);
+            this.browseButton.Click += new EventHandler(this.BrowseModelFile);
 
             // Tab pages
             this.tabPage1.Text = "CreateHorizontal";

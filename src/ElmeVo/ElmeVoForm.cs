@@ -623,7 +623,7 @@ namespace ElmeVo
         private ImageListComboBox generalCombo1;
         private CheckBox checkBox202;
         private ComboBox comboBox12;
-        private Button button1;
+        private Button browseButton;
         private TextBox fileNameLabel;
         private CheckBox checkBox203;
         private TextBox filePathPart1;
