@@ -2,110 +2,102 @@ using System;
 using cs_net_lib;
 
 class PartSettings: IComparable<PartSettings>{
-  private int mod;
-  private int p_size;
-  private int w_sise;
-  private string arm;
-  private string rebp;
-  private string stal;
-  private int p_h;
-  private bool p_l;
+  private int order;
+  private int horizontalClass;
+  private int verticalClass;
+  private string rebarName;
+  private string rebarType;
+  private string rebarPrefix;
+  private int rebarStartnumber;
+  private bool trueHook;
 
     public PartSettings(){
-      Order         = 0;
-      PrimaryLimit  = 501;
-      SecondaryLimit = 601;
-      Name          = "A400";
-      Mark          = Constants.DEF_STR;
-      Comment       = string.Empty;
-      Repeat        = 1;
-      IsMirrored    = false;
+      Order            = 0;
+      HorizontalClass  = 501;
+      VerticalClass    = 601;
+      RebarName        = "A400";
+      RebarType        = Constants.DEF_STR;
+      RebarPrefix      = string.Empty;
+      RebarStartnumber = 1;
+      TrueHook         = false;
     }
 
-  public int PrimaryLimit{
-    get {return p_size;} 
-    set {p_size = value;}
+  public int HorizontalClass{
+    get {return horizontalClass;} 
+    set {horizontalClass = value;}
   }
 
-  public int SecondaryLimit{
-    get {return w_sise;} 
-    set {w_sise = value;}
+  public int VerticalClass{
+    get {return verticalClass;} 
+    set {verticalClass = value;}
   }
 
   public int Order{
-    get {return mod;} 
-    set {mod = value;}
+    get {return order;} 
+    set {order = value;}
   }
 
-  public string Mark{
-    get {return rebp;} 
-    set {rebp = value;}
+  public string RebarType{
+    get {return rebarType;} 
+    set {rebarType = value;}
   }
 
-  public string Name{
-    get {return arm;} 
-    set {arm = value;}
+  public string RebarName{
+    get {return rebarName;} 
+    set {rebarName = value;}
   }
 
-  public string Comment{
-    get {return stal;} 
-    set {stal = value;}
+  public string RebarPrefix{
+    get {return rebarPrefix;} 
+    set {rebarPrefix = value;}
   }
 
-  public int Repeat{
-    get {return p_h;} 
-    set {p_h = value;}
+  public int RebarStartnumber{
+    get {return rebarStartnumber;} 
+    set {rebarStartnumber = value;}
   }
 
-  public bool IsMirrored{
-    get {return p_l;} 
-    set {p_l = value;}
+  public bool TrueHook{
+    get {return trueHook;} 
+    set {trueHook = value;}
   }
-
-  // The names RebarLayoutBuilder reads.
-  public int GetClass(RebarSegment st){ return SelectLimit(st); }
-  public string RebarName{ get {return Name;} }
-  public string RebarPrefix{ get {return Comment;} }
-  public int RebarStartnumber{ get {return Repeat;} }
-  public string RebarType{ get {return Mark;} }
-  public bool TrueHook{ get {return IsMirrored;} }
 
   /// <summary>
   /// Sorts ascending by Order. The subtraction can overflow for values of opposite sign near the
   /// int limits.
   /// </summary>
   public int CompareTo(PartSettings other){
-    return mod - other.mod;
+    return order - other.order;
   }
 
   /// <summary>
-  /// Bars positioned Vertical use SecondaryLimit; all others use PrimaryLimit.
+  /// Bars positioned Vertical use VerticalClass; all others use HorizontalClass.
   /// </summary>
-  public int SelectLimit(RebarSegment st){
-    return st.Position == RebarSegment.BarPosition.Vertical ? SecondaryLimit : PrimaryLimit;
+  public int GetClass(RebarSegment st){
+    return st.Position == RebarSegment.BarPosition.Vertical ? VerticalClass : HorizontalClass;
   } 
 
   /// <summary>
   /// Resets to the constructor's values only the fields the plugin still reports as default. Order
-  /// and IsMirrored are never reset here.
+  /// and TrueHook are never reset here.
   /// </summary>
   public void FillDefaults(Tekla.Structures.Plugins.PluginBase bas){
-    if(bas.IsDefaultValue(PrimaryLimit))
-      PrimaryLimit = 501;
+    if(bas.IsDefaultValue(HorizontalClass))
+      HorizontalClass = 501;
 
-    if(bas.IsDefaultValue(SecondaryLimit))
-      SecondaryLimit = 601;
+    if(bas.IsDefaultValue(VerticalClass))
+      VerticalClass = 601;
 
-    if(bas.IsDefaultValue(Mark))
-      Mark = Constants.DEF_STR;
+    if(bas.IsDefaultValue(RebarType))
+      RebarType = Constants.DEF_STR;
 
-    if(bas.IsDefaultValue(Name))
-      Name = "A400";
+    if(bas.IsDefaultValue(RebarName))
+      RebarName = "A400";
 
-    if(bas.IsDefaultValue(Comment))
-      Comment = string.Empty;
+    if(bas.IsDefaultValue(RebarPrefix))
+      RebarPrefix = string.Empty;
 
-    if (bas.IsDefaultValue(Repeat))
-      Repeat = 1;
+    if (bas.IsDefaultValue(RebarStartnumber))
+      RebarStartnumber = 1;
   }
 }

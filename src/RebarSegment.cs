@@ -23,7 +23,7 @@ class RebarSegment
         Above = Top,                // SectionBuilder's names of the four RebarLayout bars: MainBar, StartBar, EndBar, TopBar
         Main = Left,
         Below = Right,
-        Vertical = Bottom,          // the vertical layer (SecondaryLimit, the vertical class, in PartSettings)
+        Vertical = Bottom,          // the vertical layer (PartSettings.VerticalClass)
         Back = Bottom               // RebarLayoutBuilder's name of the vertical layer (mirrored sign, see RebarLayout.BuildTopBar)
     }
 
