@@ -62,18 +62,18 @@ class ConnectionSettings{
     /// told from one that has been assigned.
     /// </summary>
     public EndDetail(){
-      number  = -1;
-      Shape   = 0;
-      Profile = 0;
+      number    = -1;
+      EndFlag   = 0;
+      StartFlag = 0;
     }
 
     public EndDetail(EndDetail src){
-      number  = src.number;
-      Shape   = src.Shape;
-      Profile = src.Profile;
+      number    = src.number;
+      EndFlag   = src.EndFlag;
+      StartFlag = src.StartFlag;
     }
 
-    public RebarLine.EdgeFlag Shape{
+    public RebarLine.EdgeFlag EndFlag{
       get {return endFlag;} 
       set {endFlag = value;}
     }
@@ -89,15 +89,13 @@ class ConnectionSettings{
       }
     }
 
-    public RebarLine.EdgeFlag Profile{
+    public RebarLine.EdgeFlag StartFlag{
       get {return startFlag;} 
       set {startFlag = value;}
     }
 
-    // The names the builder writes: StartFlag is Profile, EndFlag is Shape, Count is Number but stored
-    // as given, so ApplyDefaults still sees the host's unset marker (int.MinValue).
-    public RebarLine.EdgeFlag StartFlag{ get {return startFlag;} set {startFlag = value;} }
-    public RebarLine.EdgeFlag EndFlag{ get {return endFlag;} set {endFlag = value;} }
+    // Count is Number but stored as given, so ApplyDefaults still sees the host's unset marker
+    // (int.MinValue).
     public int Count{ get {return number;} set {number = value;} }
   }
  }

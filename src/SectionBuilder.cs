@@ -453,16 +453,16 @@ class SectionBuilder
 
         if (isStart)
         {
-            line.StartFlag = detail.Profile;
+            line.StartFlag = detail.StartFlag;
             // While keep is active, the other end of the line also gets a flag if it had none.
             if (keep && line.EndFlag == EdgeFlag.None)
-                line.EndFlag = detail.Shape;
+                line.EndFlag = detail.EndFlag;
         }
         else
         {
-            line.EndFlag = detail.Shape;
+            line.EndFlag = detail.EndFlag;
             if (keep && line.StartFlag == EdgeFlag.None)
-                line.StartFlag = detail.Profile;
+                line.StartFlag = detail.StartFlag;
         }
 
         detail.Number--;
@@ -1371,9 +1371,9 @@ class SectionBuilder
                 foreach (RebarLine line in lines[first])
                 {
                     if (line.StartOpening == -1 || !(paths[line.StartOpening].EndKind == VertexKind.Window) & vertical || paths[line.StartOpening].StartKind != VertexKind.Window && !vertical)
-                        line.StartFlag = settings.StartEnd.Profile;
+                        line.StartFlag = settings.StartEnd.StartFlag;
                     if (line.EndOpening == -1 || !(paths[line.EndOpening].EndKind == VertexKind.Window) & vertical || paths[line.EndOpening].StartKind != VertexKind.Window && !vertical)
-                        line.EndFlag = settings.StartEnd.Shape;
+                        line.EndFlag = settings.StartEnd.EndFlag;
                 }
                 startDone = true;
             }
@@ -1387,9 +1387,9 @@ class SectionBuilder
                     foreach (RebarLine line in lines[last])
                     {
                         if (line.StartOpening == -1 || !(paths[line.StartOpening].EndKind == VertexKind.Window) & vertical || paths[line.StartOpening].StartKind != VertexKind.Window && !vertical)
-                            line.StartFlag = settings.EndEnd.Profile;
+                            line.StartFlag = settings.EndEnd.StartFlag;
                         if (line.EndOpening == -1 || !(paths[line.EndOpening].EndKind == VertexKind.Window) & vertical || paths[line.EndOpening].StartKind != VertexKind.Window && !vertical)
-                            line.EndFlag = settings.EndEnd.Shape;
+                            line.EndFlag = settings.EndEnd.EndFlag;
                     }
                     endDone = true;
                 }
@@ -1534,9 +1534,9 @@ class SectionBuilder
                 RebarLine line = group[0];
                 group.RemoveAt(0);
                 if (isStart)
-                    line.StartFlag = middleDetail.Profile;
+                    line.StartFlag = middleDetail.StartFlag;
                 else
-                    line.EndFlag = middleDetail.Shape;
+                    line.EndFlag = middleDetail.EndFlag;
             }
         }
     }
