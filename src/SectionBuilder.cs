@@ -1961,14 +1961,14 @@ class SectionBuilder
         if (builder.AboveStartOption == 0)
             ClipStarts(lines, segment.MainSegment, null);
         else if (builder.AboveStartOption == 1)
-            ClipStarts(lines, segment.MainSegment, line => builder.GetAboveDistanceSecond(reference.Detail.BarSize));
+            ClipStarts(lines, segment.MainSegment, line => builder.GetAboveStartDistance(reference.Detail.BarSize));
         else if (builder.AboveStartOption == 2)
             ClipStartsToBoundary(lines, reference, boundary.Point1.Y + builder.GetStartOffset(reference.Detail.BarSize));
 
         if (builder.AboveEndOption == 0)
             ClipEnds(lines, segment.CrossSegment, null);
         else if (builder.AboveEndOption == 1)
-            ClipEnds(lines, segment.CrossSegment, line => builder.GetAboveDistanceThird(reference.Detail.BarSize));
+            ClipEnds(lines, segment.CrossSegment, line => builder.GetAboveEndDistance(reference.Detail.BarSize));
         else if (builder.AboveEndOption == 2)
             ClipEndsToBoundary(lines, reference, boundary.Point2.Y - builder.GetEndOffset(reference.Detail.BarSize));
 
@@ -1984,14 +1984,14 @@ class SectionBuilder
         if (builder.BelowStartOption == 0)
             ClipStarts(lines, segment.MainSegment, null);
         else if (builder.BelowStartOption == 1)
-            ClipStarts(lines, segment.MainSegment, line => builder.GetBelowDistanceFourth(reference.Detail.BarSize));
+            ClipStarts(lines, segment.MainSegment, line => builder.GetBelowStartDistance(reference.Detail.BarSize));
         else if (builder.BelowStartOption == 2)
             ClipStartsToBoundary(lines, reference, boundary.Point1.Y + builder.GetStartOffset(reference.Detail.BarSize));
 
         if (builder.BelowEndOption == 0)
             ClipEnds(lines, segment.CrossSegment, null);
         else if (builder.BelowEndOption == 1)
-            ClipEnds(lines, segment.CrossSegment, line => builder.GetBelowDistanceFifth(reference.Detail.BarSize));
+            ClipEnds(lines, segment.CrossSegment, line => builder.GetBelowEndDistance(reference.Detail.BarSize));
         else if (builder.BelowEndOption == 2)
             ClipEndsToBoundary(lines, reference, boundary.Point2.Y - builder.GetEndOffset(reference.Detail.BarSize));
 

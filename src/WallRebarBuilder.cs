@@ -12,10 +12,10 @@ internal class WallRebarBuilder
 {
     private const string MainUsage = "main";
     private double? backOffset;
-    private double? aboveDistanceSecond;
-    private double? aboveDistanceThird;
-    private double? belowDistanceFourth;
-    private double? belowDistanceFifth;
+    private double? aboveStartDistance;
+    private double? aboveEndDistance;
+    private double? belowStartDistance;
+    private double? belowEndDistance;
     private double? verticalStartDistance1;
     private double? verticalStartDistance2;
     private double? verticalEndDistance1;
@@ -1109,24 +1109,24 @@ internal class WallRebarBuilder
         return (this.backOffset ?? this.ResolveOffset(diameter));
     }
 
-    public double GetAboveDistanceSecond(double diameter)
+    public double GetAboveStartDistance(double diameter)
     {
-        return (this.aboveDistanceSecond ?? this.CalculateRadius(diameter));
+        return (this.aboveStartDistance ?? this.CalculateRadius(diameter));
     }
 
-    public double GetAboveDistanceThird(double diameter)
+    public double GetAboveEndDistance(double diameter)
     {
-        return (this.aboveDistanceThird ?? this.CalculateRadius(diameter));
+        return (this.aboveEndDistance ?? this.CalculateRadius(diameter));
     }
 
-    public double GetBelowDistanceFourth(double diameter)
+    public double GetBelowStartDistance(double diameter)
     {
-        return (this.belowDistanceFourth ?? this.CalculateRadius(diameter));
+        return (this.belowStartDistance ?? this.CalculateRadius(diameter));
     }
 
-    public double GetBelowDistanceFifth(double diameter)
+    public double GetBelowEndDistance(double diameter)
     {
-        return (this.belowDistanceFifth ?? this.CalculateRadius(diameter));
+        return (this.belowEndDistance ?? this.CalculateRadius(diameter));
     }
 
     public double GetVerticalStartDistance1(double diameter)
@@ -1538,10 +1538,10 @@ internal class WallRebarBuilder
         this.BendOption = data.CB8;
         this.OptionNine = data.CB9;
         this.OptionTen = data.CB10;
-        this.aboveDistanceSecond = new double?(data.CB2AboveDistance2);
-        this.aboveDistanceThird = new double?(data.CB3AboveDistance2);
-        this.belowDistanceFourth = new double?(data.CB4BelowDistance2);
-        this.belowDistanceFifth = new double?(data.CB5BelowDistance2);
+        this.aboveStartDistance = new double?(data.CB2AboveDistance2);
+        this.aboveEndDistance = new double?(data.CB3AboveDistance2);
+        this.belowStartDistance = new double?(data.CB4BelowDistance2);
+        this.belowEndDistance = new double?(data.CB5BelowDistance2);
         this.CreateHorizontal = (data.CreateHorizontal != 0) || this.IsDefaultPlugin;
         this.MainHorizontalPlacement = ToPlacementType(data.CreateMainHoriz);
         this.AboveHorizontalPlacement = ToPlacementType(data.CreateAboveHoriz);
@@ -1800,10 +1800,10 @@ internal class WallRebarBuilder
         this.AboveEndOption = this.GetIntOrDefault(this.AboveEndOption, 0);
         this.BelowStartOption = this.GetIntOrDefault(this.BelowStartOption, 0);
         this.BelowEndOption = this.GetIntOrDefault(this.BelowEndOption, 0);
-        this.aboveDistanceSecond = this.NullIfDefault(this.aboveDistanceSecond);
-        this.aboveDistanceThird = this.NullIfDefault(this.aboveDistanceThird);
-        this.belowDistanceFourth = this.NullIfDefault(this.belowDistanceFourth);
-        this.belowDistanceFifth = this.NullIfDefault(this.belowDistanceFifth);
+        this.aboveStartDistance = this.NullIfDefault(this.aboveStartDistance);
+        this.aboveEndDistance = this.NullIfDefault(this.aboveEndDistance);
+        this.belowStartDistance = this.NullIfDefault(this.belowStartDistance);
+        this.belowEndDistance = this.NullIfDefault(this.belowEndDistance);
         this.startOffset = this.NullIfDefault(this.startOffset);
         this.endOffset = this.NullIfDefault(this.endOffset);
         this.VerticalStartOption = this.GetIntOrDefault(this.VerticalStartOption, 0);
