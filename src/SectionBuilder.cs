@@ -61,10 +61,10 @@ class SectionBuilder
 
         // Each flag needs the layer's segment to exist, horizontal creation to be on (except
         // stirrups) and a placement other than None. Note which segment feeds which flag.
-        builder.UseFirstRebar = aboveBar != null && builder.CreateHorizontal && builder.AboveHorizontalPlacement != PlacementType.None;
-        builder.UseThirdRebar = mainBar != null && builder.CreateHorizontal && builder.MainHorizontalPlacement != PlacementType.None;
-        builder.UseSecondRebar = belowBar != null && builder.CreateHorizontal && builder.BelowHorizontalPlacement != PlacementType.None;
-        builder.UseCustomStirrups = verticalBar != null && builder.VerticalPlacement != PlacementType.None;
+        builder.UseAboveRebars = aboveBar != null && builder.CreateHorizontal && builder.AboveHorizontalPlacement != PlacementType.None;
+        builder.UseMainRebars = mainBar != null && builder.CreateHorizontal && builder.MainHorizontalPlacement != PlacementType.None;
+        builder.UseBelowRebars = belowBar != null && builder.CreateHorizontal && builder.BelowHorizontalPlacement != PlacementType.None;
+        builder.UseVerticalRebars = verticalBar != null && builder.VerticalPlacement != PlacementType.None;
     }
 
     /// <summary>

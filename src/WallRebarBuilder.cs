@@ -92,15 +92,15 @@ internal class WallRebarBuilder
     private double defaultOffsetValue;
     private InterpolationTable userConfig;
     private List<List<Tekla.Structures.Geometry3d.Point>> partFacePoints;
-    private bool useFirstRebar;
-    private bool useSecondRebar;
+    private bool useAboveRebars;
+    private bool useBelowRebars;
     private bool isValid;
     private bool isDefaultPlugin;
-    private bool useThirdRebar;
+    private bool useMainRebars;
     private bool convertRebars;
     private bool convertStirrups;
     private bool convertTies;
-    private bool useCustomStirrups;
+    private bool useVerticalRebars;
     private Part selectedPart;
     private Tekla.Structures.Model.Model teklaModel;
     private Solid selectedSolid;
@@ -908,27 +908,27 @@ internal class WallRebarBuilder
         }
     }
 
-    public bool UseFirstRebar
+    public bool UseAboveRebars
     {
         get
         {
-            return this.useFirstRebar;
+            return this.useAboveRebars;
         }
         set
         {
-            this.useFirstRebar = value;
+            this.useAboveRebars = value;
         }
     }
 
-    public bool UseSecondRebar
+    public bool UseBelowRebars
     {
         get
         {
-            return this.useSecondRebar;
+            return this.useBelowRebars;
         }
         set
         {
-            this.useSecondRebar = value;
+            this.useBelowRebars = value;
         }
     }
 
@@ -956,15 +956,15 @@ internal class WallRebarBuilder
         }
     }
 
-    public bool UseThirdRebar
+    public bool UseMainRebars
     {
         get
         {
-            return this.useThirdRebar;
+            return this.useMainRebars;
         }
         set
         {
-            this.useThirdRebar = value;
+            this.useMainRebars = value;
         }
     }
 
@@ -1004,15 +1004,15 @@ internal class WallRebarBuilder
         }
     }
 
-    public bool UseCustomStirrups
+    public bool UseVerticalRebars
     {
         get
         {
-            return this.useCustomStirrups;
+            return this.useVerticalRebars;
         }
         set
         {
-            this.useCustomStirrups = value;
+            this.useVerticalRebars = value;
         }
     }
 
